@@ -1,0 +1,6 @@
+namespace Evmelia.ObroBex.Net.License
+{
+    public class LicenseImportExport
+    {
+    }
+}

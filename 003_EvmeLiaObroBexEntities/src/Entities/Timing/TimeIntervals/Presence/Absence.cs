@@ -1,0 +1,12 @@
+using System;
+using Evmelia.ObroBex.Entities.Attributes;
+using System.Xml.Serialization;
+using Evmelia.ObroBex.Entities.Common;
+
+namespace Evmelia.ObroBex.Entities.Timing.Presence {
+	public class Absence : UserPresence {
+		public Absence() {
+			Type = "ABSE";
+		}
+	}
+}

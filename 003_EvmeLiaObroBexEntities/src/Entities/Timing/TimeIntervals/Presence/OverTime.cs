@@ -1,0 +1,13 @@
+using System;
+using Evmelia.ObroBex.Entities.Attributes;
+using System.Xml.Serialization;
+using Evmelia.ObroBex.Entities.Common;
+using Evmelia.ObroBex.Entities.Common.Timing;
+
+namespace Evmelia.ObroBex.Entities.Timing.Presence {
+	public class OverTime : UserPresence {
+		public OverTime() {
+			Type = "OVER";
+		}
+	}
+}

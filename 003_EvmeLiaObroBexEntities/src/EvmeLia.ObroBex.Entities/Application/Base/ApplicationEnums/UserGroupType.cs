@@ -1,0 +1,9 @@
+namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
+{
+    public enum UserGroupType
+    {
+        None = 0,
+
+        Document = 5,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Evmelia.ObroBex.Entities.Base.Users
+{
+    public enum BudgetReportDataRangeType
+    {
+        Day,
+        Week,
+        Month
+    }
+}

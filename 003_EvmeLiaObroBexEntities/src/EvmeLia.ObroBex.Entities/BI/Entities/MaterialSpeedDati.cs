@@ -1,0 +1,41 @@
+using System.Runtime.Serialization;
+
+namespace Evmelia.ObroBex.Entities.BI
+{
+    [DataContract(Namespace = "http://schemas.evmelia.it/MaterialSpeedDati/")]
+    public class MaterialSpeedDati : BaseEntity
+    {
+        [DataMember]
+        public string ProductionCode{ get; set; }
+
+        [DataMember]
+        public string ProductionVersion { get; set; }
+
+        [DataMember]
+        public string ProductionDesc { get; set; }
+
+        [DataMember]
+        public decimal stpMin { get; set; }
+
+        [DataMember]
+        public decimal NetMin { get; set; }
+
+        [DataMember]
+        public decimal mm { get; set; }
+
+        [DataMember]
+        public decimal pcs { get; set; }
+
+        [DataMember]
+        public decimal Kg { get; set; }
+
+        [DataMember]
+        public decimal mm_min { get; set; }
+
+        [DataMember]
+        public decimal pcs_min { get; set; }
+
+        [DataMember]
+        public decimal Kg_min { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Evmelia.ObroBex.Entities.Users
+{
+    public class InfoUser : User
+    {
+        public InfoUser()
+        {
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+
+namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
+{
+    [Serializable]
+    public class AlwaysTrueValidator : BaseValidator
+    {
+        public AlwaysTrueValidator()
+        {
+            _isLimitsRequired = false;
+        }
+
+        public AlwaysTrueValidator(AlwaysTrueValidator copy)
+            : base(copy)
+        { }
+
+        public override BaseEntity CreateClone()
+        {
+            return new AlwaysTrueValidator(this);
+        }
+
+        public override double MinimumValue
+        {
+            get
+            {
+                return Int32.MinValue;
+            }
+        }
+
+        public override double MaximumValue
+        {
+            get
+            {
+                return Int32.MaxValue;
+            }
+        }
+    }
+}

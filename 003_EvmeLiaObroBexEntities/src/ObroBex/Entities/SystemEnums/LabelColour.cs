@@ -1,0 +1,10 @@
+namespace Evmelia.ObroBex.Entities.ApplicationEnums
+{
+    public enum LabelColour
+    {
+        Green,
+        Yellow,
+        Red,
+        White
+    }
+}

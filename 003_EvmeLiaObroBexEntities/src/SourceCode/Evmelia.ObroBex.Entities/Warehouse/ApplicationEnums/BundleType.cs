@@ -1,0 +1,8 @@
+namespace Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums
+{
+    public enum BundleType
+    {
+        Standard = 0,
+        OutOfStandard = 1
+    }
+}

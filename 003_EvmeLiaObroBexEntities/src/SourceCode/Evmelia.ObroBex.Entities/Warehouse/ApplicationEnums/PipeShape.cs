@@ -1,0 +1,8 @@
+namespace Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums
+{
+    public enum PipeShape
+    {
+        Round = 0,
+        Rectangular = 1
+    }
+}

@@ -1,0 +1,9 @@
+namespace Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums
+{
+    public enum SoPickingStatus
+    {
+        Ready = 0,
+        InProcess = 1,
+        Confirmed = 2
+    }
+}

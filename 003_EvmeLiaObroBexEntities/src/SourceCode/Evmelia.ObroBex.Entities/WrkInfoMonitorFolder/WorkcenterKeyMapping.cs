@@ -1,0 +1,7 @@
+namespace Evmelia.ObroBex.Entities.WrkInfoMonitorFolder
+{
+    public enum WorkcenterKeyMappingEnum
+    {
+        AnnualProduction = 0
+    }
+}

@@ -1,0 +1,7 @@
+namespace Evmelia.ObroBex.Entities.ProductionOrder.ApplicationEnums
+{
+    public enum BatchStatus
+    {
+        New = 0
+    }
+}

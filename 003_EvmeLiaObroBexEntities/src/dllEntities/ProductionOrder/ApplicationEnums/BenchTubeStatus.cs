@@ -1,0 +1,9 @@
+namespace Evmelia.ObroBex.Entities.ProductionOrder.ApplicationEnums
+{
+    public enum BenchTubeStatus
+    {
+        Waiting,
+        InProcess,
+        Consumed
+    }
+}

@@ -1,0 +1,10 @@
+namespace Evmelia.ObroBex.Entities.ProductionOrder.ApplicationEnums
+{
+    public enum DefectFrequencyType
+    {
+        Deep,
+        VeryDeep,
+        Infrequent,
+        Occasional
+    }
+}

@@ -1,0 +1,10 @@
+namespace Evmelia.ObroBex.Entities.ProductionOrder.ApplicationEnums
+{
+    public enum PickingMode
+    {
+        None,
+        Quantity,
+        Batch,
+        Assigned
+    }
+}

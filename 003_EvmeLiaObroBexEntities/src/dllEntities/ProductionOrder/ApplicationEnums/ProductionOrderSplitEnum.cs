@@ -1,0 +1,9 @@
+namespace Evmelia.ObroBex.Entities.ProductionOrder.ApplicationEnums
+{
+    public enum ProductionOrderSplit
+    {
+        None,
+        Father,
+        Son
+    }
+}

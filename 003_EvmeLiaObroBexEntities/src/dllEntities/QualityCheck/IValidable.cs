@@ -1,0 +1,7 @@
+namespace Evmelia.ObroBex.Entities.QualityCheck
+{
+    public interface IValidable
+    {
+        bool IsValid { get; }
+    }
+}

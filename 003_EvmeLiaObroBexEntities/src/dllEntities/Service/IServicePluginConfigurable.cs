@@ -1,0 +1,7 @@
+namespace Evmelia.ObroBex.Entities.Service
+{
+    public interface IServicePluginConfigurable
+    {
+        void SetConfig(ServicePluginConfig cfg);
+    }
+}

@@ -1,0 +1,10 @@
+namespace Evmelia.ObroBex.Entities.Timing.ApplicationEnums
+{
+    public enum MessageType
+    {
+        mail = 0,
+        telephone,
+        obrobexMessage,
+        unknown
+    }
+}

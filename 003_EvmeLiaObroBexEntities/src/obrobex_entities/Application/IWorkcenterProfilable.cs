@@ -1,0 +1,12 @@
+namespace Evmelia.ObroBex.Entities.Application
+{
+    public interface IWorkcenterProfilable
+    {
+        string OwnerName
+        {
+            get;
+            set;
+        }
+
+    }
+}
