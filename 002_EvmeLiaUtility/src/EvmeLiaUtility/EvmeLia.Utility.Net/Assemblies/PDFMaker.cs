@@ -59,7 +59,7 @@ namespace Evmelia.ObroBex.Net.PDFMaker
                 iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(path);
                 img.ScaleToFit(250, 250);
                 img.Border = Rectangle.BOX;
-                img.BorderColor = BaseColor.BLACK;
+                img.BorderColor = BaseColor.Black;
                 img.BorderWidth = 2f;
                 return doc.Add(img);
             }
@@ -71,7 +71,7 @@ namespace Evmelia.ObroBex.Net.PDFMaker
 
         public void Reset()
         {
-            doc = new PdfDocument();
+            doc = new Document();
         }
 
         public void ShowFile(bool waitForClose = false)
