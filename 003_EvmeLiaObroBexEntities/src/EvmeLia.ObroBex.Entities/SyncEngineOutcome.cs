@@ -1,5 +1,6 @@
 using System;
 using Evmelia.ObroBex.Entities.Sync;
+using ApplicationEnums = Evmelia.ObroBex.Entities.Sync.ApplicationEnums;
 
 namespace Evmelia.ObroBex.Engine.Sync.Common {
 	public class SyncEngineOutcome {

@@ -40,7 +40,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
         {
             _maps = new EntityCollection<BundleFormatMap>();
             _type = new BundleFormatTypeEnum(BundleFormatType.Exagonal);
-            _pipeShape = new PipeShapeEnum(PipeShape.Round);
+            _pipeShape = new PipeShapeEnum(ApplicationEnums.PipeShape.Round);
         }
 
         /// <summary>
@@ -425,7 +425,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
         public static float GetTubeWeight(BundleFormat bf, float pipeWidth, float pipeHeight, float length, float thickness, float unitWeight)
         {
             double ret = 0;
-            if (bf.PipeShape.Value == PipeShape.Round)
+            if (bf.PipeShape.Value == ApplicationEnums.PipeShape.Round)
             {
                 ret = Math.PI * thickness * (pipeWidth - thickness) * length * unitWeight;
             }
@@ -509,7 +509,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
                 {
                     if (bft == BundleFormatType.Exagonal)
                     {
-                        ps = PipeShape.Round;
+                        ps = ApplicationEnums.PipeShape.Round;
                         if (name.Length >= 7)
                         {
                             string cut = string.Empty;
@@ -528,7 +528,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
                     }
                     else if (bft == BundleFormatType.Irregular)
                     {
-                        ps = PipeShape.Round;
+                        ps = ApplicationEnums.PipeShape.Round;
                         if (name.Length >= 5)
                         {
                             irrRowCols = name.Substring(4);
@@ -537,7 +537,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
                     }
                     else if (bft == BundleFormatType.Rectangular)
                     {
-                        ps = PipeShape.Rectangular;
+                        ps = ApplicationEnums.PipeShape.Rectangular;
                         if (name.Length >= 7)
                         {
                             string cut = string.Empty;
@@ -556,7 +556,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
                     }
                     else if (bft == BundleFormatType.Square)
                     {
-                        ps = PipeShape.Rectangular;
+                        ps = ApplicationEnums.PipeShape.Rectangular;
                         if (name.Length >= 5)
                         {
                             string cut = name.Substring(4);
@@ -693,7 +693,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
         private static float GetHeightIRR(BundleFormat bf, float pipeWidth, float pipeHeight)
         {
             float ret = 0;
-            if (bf.PipeShape.Value == PipeShape.Round)
+            if (bf.PipeShape.Value == ApplicationEnums.PipeShape.Round)
             {
                 ret = pipeHeight
                     + pipeHeight * (bf.Rows - 1) * (float)Math.Sqrt(3) / 2;

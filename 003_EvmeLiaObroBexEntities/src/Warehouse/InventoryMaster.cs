@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 
 using Evmelia.ObroBex.Entities.ApplicationEnums;
-using Evmelia.ObroBex.Entities.Exceptions;
 using Evmelia.ObroBex.Entities.Language;
 using Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums;
 

@@ -1,10 +1,8 @@
 using System;
 using System.Xml.Serialization;
 using Evmelia.ObroBex.Entities.ApplicationEnums;
-using Evmelia.ObroBex.Entities.Exceptions;
 using Evmelia.ObroBex.Entities.Language;
 using Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums;
-using Evmelia.ObroBex.Entities.Warehouse.Exceptions;
 
 namespace Evmelia.ObroBex.Entities.Warehouse.Inventory
 {

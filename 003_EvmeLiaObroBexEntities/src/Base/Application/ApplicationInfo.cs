@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Xml.Serialization;
 using System.Reflection;
-using Evmelia.ObroBex.Entities.Utility;
 using Evmelia.ObroBex.Entities.Users;
 
 
-using PL = Evmelia.ObroBex.Entities.Production;
 using Evmelia.ObroBex.Entities.Features;
 using Evmelia.ObroBex.Entities.Base.Features;
 

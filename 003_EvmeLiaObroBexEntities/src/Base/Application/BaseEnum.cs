@@ -109,7 +109,7 @@ namespace Evmelia.ObroBex.Entities.Base.Application
         {
             T? ret = null;
             Type enumType = typeof(T);
-            bool found = Enum.IsDefined(enumType, ival);
+            bool found = Enum.IsDefined(enumType, Enum.ToObject(enumType, ival));
             if (found)
                 ret = (T)Enum.ToObject(enumType, ival);
             return ret;

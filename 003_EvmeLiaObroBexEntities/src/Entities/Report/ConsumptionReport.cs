@@ -1,5 +1,4 @@
 using System;
-using Evmelia.ObroBex.Entities.DataType;
 using Evmelia.ObroBex.Entities.Features;
 
 namespace Evmelia.ObroBex.Entities.Report

@@ -44,17 +44,17 @@ namespace Evmelia.ObroBex.Entities.Timing.ApplicationEnums
 			switch (value) {
 				case StoppageReasonType.None:
 					return DB_NONE;
-				case Timing.StoppageReasonType.NotWorking:
+				case StoppageReasonType.NotWorking:
 					return DB_SRE_NOTWORKING;
-				case Timing.StoppageReasonType.NotOperative:
+				case StoppageReasonType.NotOperative:
 					return DB_SRE_NOTOPERATIVE;
-				case Timing.StoppageReasonType.Mantineance:
+				case StoppageReasonType.Mantineance:
 					return DB_SRE_MANTINEANCE;
-				case Timing.StoppageReasonType.MantineanceElettric:
+				case StoppageReasonType.MantineanceElettric:
 					return DB_SRE_MANTINEANCE_ELE;
-				case Timing.StoppageReasonType.MantineanceMeccanic:
+				case StoppageReasonType.MantineanceMeccanic:
 					return DB_SRE_MANTINEANCE_MEC;
-				case Timing.StoppageReasonType.Break:
+				case StoppageReasonType.Break:
 					return DB_SRE_BREAK;
 				default:
 					return DB_NONE;
@@ -64,21 +64,21 @@ namespace Evmelia.ObroBex.Entities.Timing.ApplicationEnums
 		public static StoppageReasonType DbStoppageReasonTypeToEnum(Object value) {
 			switch (Convert.ToString(value)) {
 				case DB_NONE:
-					return Timing.StoppageReasonType.None;
+					return StoppageReasonType.None;
 				case DB_SRE_NOTWORKING:
-					return Timing.StoppageReasonType.NotWorking;
+					return StoppageReasonType.NotWorking;
 				case DB_SRE_NOTOPERATIVE:
-					return Timing.StoppageReasonType.NotOperative;
+					return StoppageReasonType.NotOperative;
 				case DB_SRE_MANTINEANCE:
-					return Timing.StoppageReasonType.Mantineance;
+					return StoppageReasonType.Mantineance;
 				case DB_SRE_MANTINEANCE_ELE:
-					return Timing.StoppageReasonType.MantineanceElettric;
+					return StoppageReasonType.MantineanceElettric;
 				case DB_SRE_MANTINEANCE_MEC:
-					return Timing.StoppageReasonType.MantineanceMeccanic;
+					return StoppageReasonType.MantineanceMeccanic;
 				case DB_SRE_BREAK:
-					return Timing.StoppageReasonType.Break;
+					return StoppageReasonType.Break;
 				default:
-					return Timing.StoppageReasonType.None;
+					return StoppageReasonType.None;
 			}
 		}
 		#endregion
@@ -207,10 +207,10 @@ namespace Evmelia.ObroBex.Entities.Timing.ApplicationEnums
 		private const string DB_STOP_ORIGIN_AUTO = "AUTOMATIC";
 		public static string StopOriginEnumToDb(StoppageOrigin value) {
 			switch (value) {
-				case Timing.StoppageOrigin.Manual:
+				case StoppageOrigin.Manual:
 					return DB_STOP_ORIGIN_MAN;
 
-				case Timing.StoppageOrigin.Automatic:
+				case StoppageOrigin.Automatic:
 					return DB_STOP_ORIGIN_AUTO;
 
 				default:

@@ -1296,6 +1296,11 @@ namespace Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums
     /// SO Status value <c>Ready</c>. 
     /// </summary>
     private const string DB_PICKING_STATUS_READY = "REDY";
+
+    /// <summary>
+    /// SO Status value <c>Waiting</c>. 
+    /// </summary>
+    private const string DB_PICKING_STATUS_WAITING = "WAIT";
     #endregion
 
     SoPickingStatus _value;
@@ -1373,6 +1378,8 @@ namespace Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums
           return DB_PICKING_STATUS_INPROC;
         case SoPickingStatus.Ready:
           return DB_PICKING_STATUS_READY;
+        case SoPickingStatus.Waiting:
+          return DB_PICKING_STATUS_WAITING;
         default:
           return string.Empty;
       }
@@ -1393,6 +1400,8 @@ namespace Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums
           return SoPickingStatus.Ready;
         case DB_PICKING_STATUS_CONFIRMED:
           return SoPickingStatus.Confirmed;
+        case DB_PICKING_STATUS_WAITING:
+          return SoPickingStatus.Waiting;
         default:
           return SoPickingStatus.Ready;
       }

@@ -373,6 +373,11 @@ namespace Evmelia.ObroBex.Entities.Warehouse
             }
         }
 
+        public virtual BaseEntity ToBaseEntity()
+        {
+            return this;
+        }
+
         #endregion
 
     }

@@ -5,7 +5,6 @@ using Evmelia.ObroBex.Entities.Users;
 using System;
 using System.Runtime.Serialization;
 using System.IO;
-using Evmelia.ObroBex.Entities.Lazy;
 using Evmelia.ObroBex.Entities.Documents.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Base;
 

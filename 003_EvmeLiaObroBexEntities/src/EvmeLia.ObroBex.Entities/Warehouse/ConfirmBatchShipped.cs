@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 
 using Evmelia.ObroBex.Entities.Common.ProductionOrder;
-using Evmelia.ObroBex.Entities.Exceptions;
 
 namespace Evmelia.ObroBex.Entities.Warehouse.Shipment
 {

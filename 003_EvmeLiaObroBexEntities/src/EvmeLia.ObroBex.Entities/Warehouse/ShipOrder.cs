@@ -3,7 +3,6 @@ using System;
 using System.Xml.Serialization;
 
 using Evmelia.ObroBex.Entities.ApplicationEnums;
-using Evmelia.ObroBex.Entities.Exceptions;
 using Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Common.ProductionOrder;
 

@@ -5,7 +5,6 @@ using System.Windows.Media.Media3D;
 using System.Xml.Serialization;
 using Evmelia.ObroBex.Entities.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Common.ProductionOrder;
-using Evmelia.ObroBex.Entities.Exceptions;
 using Evmelia.ObroBex.Entities.Features;
 using Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Warehouse.Stocks;

@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using System.Globalization;
-using Evmelia.Utility.Utilities;
-using Evmelia.ObroBex.Entities.DataBase.SqlServer;
 using Evmelia.ObroBex.Entities.Maintenance;
 using Evmelia.ObroBex.Entities.Maintenance.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Base.Application;

@@ -4,7 +4,6 @@ using System.Linq;
 using Evmelia.ObroBex.Entities.Base.Application;
 using Evmelia.ObroBex.Entities.Maintenance.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Language;
-using Evmelia.ObroBex.Entities.Maintenance.Exceptions;
 
 namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Security.Principal;
 using System.Linq;
-using Evmelia.ObroBex.Entities.Admin.Factory;
 using Evmelia.ObroBex.Entities.Admin.WorkCenter;
 
 namespace Evmelia.ObroBex.Entities.Users

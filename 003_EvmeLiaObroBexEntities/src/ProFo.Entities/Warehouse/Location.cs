@@ -1,8 +1,6 @@
 using System;
 
 
-using ElSys.Utility.Entity;
-using ElSys.Entities;
 using Evmelia.ObroBex.Entities;
 
 namespace Evmelia.ObroBex.Entities.Warehouse

@@ -1,6 +1,4 @@
 using System;
-using ElSys.Entities;
-using ElSys.Utility.Entity;
 using Evmelia.ObroBex.Entities;
 
 namespace Evmelia.ObroBex.Entities.Warehouse

@@ -1,6 +1,5 @@
 using System;
 using Evmelia.ObroBex.Entities;
-using ElSys.Utility.Entity;
 
 namespace Evmelia.ObroBex.Entities.Warehouse
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Evmelia.ObroBex.Entities;
-using ElSys.Utility.Entity;
 
 namespace Evmelia.ObroBex.Entities.Warehouse
 {

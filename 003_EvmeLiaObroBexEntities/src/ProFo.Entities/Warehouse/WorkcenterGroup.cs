@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ElSys.Entities;
-using ElSys.Utility.Entity;
 using Evmelia.ObroBex.Entities;
 
 namespace Evmelia.ObroBex.Entities.Warehouse

@@ -5,7 +5,7 @@ using Evmelia.ObroBex.Entities.Admin.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Features;
 using Evmelia.ObroBex.Entities.Application;
 using Evmelia.ObroBex.Entities.Common.ProductionOrder;
-using Evmelia.ObroBex.Entities.Language.QuickTranslator;
+using static Evmelia.ObroBex.Entities.Language.QuickTranslator;
 using System.Configuration;
 
 namespace Evmelia.ObroBex.Entities.ProductionOrder.PO

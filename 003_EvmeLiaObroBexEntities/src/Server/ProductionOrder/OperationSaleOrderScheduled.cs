@@ -1,7 +1,7 @@
 using System;
 using Evmelia.ObroBex.Entities.ProductionOrder.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Features;
-using Evmelia.ObroBex.Entities.Language.QuickTranslator;
+using static Evmelia.ObroBex.Entities.Language.QuickTranslator;
 
 namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
 {

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 
 using Evmelia.ObroBex.Entities.QualityCheck.Validators;
-using Evmelia.ObroBex.ElReport;
 using Evmelia.ObroBex.Entities;
 using Evmelia.ObroBex.Entities.ProductionOrder.CPT;
 using Evmelia.ObroBex.Entities.QualityCheck.Template;

@@ -1,6 +1,6 @@
 using System;
 
-namespace Evmelia.ObroBex.Entities.Base.Type
+namespace Evmelia.ObroBex.Entities.Base.Types
 {
     public class tobject : BaseEntity
     {

@@ -5,6 +5,8 @@ using System.Windows;
 
 namespace Evmelia.ObroBex.Entities.Geometrics.Graphics3D
 {
+    using Point = System.Windows.Point;
+
     public class Room : BaseGraphics3D
     {
         private GeometryModel3D _floor;

@@ -5,6 +5,8 @@ using System.Windows;
 
 namespace Evmelia.ObroBex.Entities.Geometrics.Graphics3D
 {
+    using Point = System.Windows.Point;
+
     public class Sphere : BaseGraphics3D
     {
         public Sphere()

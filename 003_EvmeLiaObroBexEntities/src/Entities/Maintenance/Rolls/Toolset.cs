@@ -291,7 +291,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             _wcPosTollsetPos = new EntityCollection<WorkcenterPosition>( entity.WcPosTollsetPos );
         }
 
-        public override Base.BaseEntity CreateClone()
+        public override BaseEntity CreateClone()
         {
             return new Toolset( this );
         }

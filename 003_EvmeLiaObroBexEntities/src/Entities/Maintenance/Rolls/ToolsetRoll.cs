@@ -164,7 +164,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
         {
         }
 
-        public override Base.BaseEntity CreateClone()
+        public override BaseEntity CreateClone()
         {
             return new ToolsetRoll( this );
         }

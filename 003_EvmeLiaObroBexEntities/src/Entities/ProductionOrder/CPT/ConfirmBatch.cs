@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Evmelia.ObroBex.Entities.Common.Application;
 using Evmelia.ObroBex.Entities.Common.ProductionOrder;
 using Evmelia.ObroBex.Entities.ProductionOrder.PO;
 using Evmelia.ObroBex.Entities.ProductionOrder.ApplicationEnums;

@@ -4,7 +4,6 @@ using Evmelia.ObroBex.Entities.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Application;
 using Evmelia.ObroBex.Entities.Common.ProductionOrder;
 using Evmelia.ObroBex.Entities.Common.Admin;
-using Evmelia.ObroBex.Entities.Common.Admin.QualitySystem;
 
 using Evmelia.ObroBex.Entities.Features;
 

@@ -5,6 +5,7 @@ using Evmelia.ObroBex.Entities.DataStore.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Recipe.ApplicationEnums;
 using System;
 using System.Runtime.Serialization;
+using FeatureType = Evmelia.ObroBex.Entities.ApplicationEnums.FeatureType;
 namespace Evmelia.ObroBex.Entities.DataStore.Sample
 {
     /// <summary>

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
-using Evmelia.ObroBex.Data.Entities;
 using Evmelia.ObroBex.Entities.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Features;
 using Evmelia.ObroBex.Entities.ProductionOrder.ApplicationEnums;
-using Evmelia.ObroBex.Entities.Warehouse.Common;
 
 using Evmelia.ObroBex.Entities.ProductionOrder.PO;
 using Evmelia.ObroBex.Entities.Application;

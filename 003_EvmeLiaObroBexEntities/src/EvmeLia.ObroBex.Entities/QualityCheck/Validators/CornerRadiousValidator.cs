@@ -1,6 +1,5 @@
 using System;
 using Evmelia.ObroBex.Entities.QualityCheck.Template;
-using Evmelia.ObroBex.Entities.QualityCheck.PurchaseOrder;
 
 namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Evmelia.ObroBex.Entities.QualityCheck.Template;
-using Evmelia.ObroBex.Entities.QualityCheck.PurchaseOrder;
 using Evmelia.ObroBex.Entities.QualityCheck.ApplicationEnums;
 
 namespace Evmelia.ObroBex.Entities.QualityCheck.Validators

@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-using Evmelia.ObroBex.Entities.Exceptions;
 using Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums;
-using Evmelia.ObroBex.Entities.Customers;
 using Evmelia.ObroBex.Entities.Warehouse;
 
 namespace Evmelia.ObroBex.Entities.Warehouse.Entry

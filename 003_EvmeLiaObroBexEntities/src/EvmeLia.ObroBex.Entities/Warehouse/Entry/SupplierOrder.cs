@@ -2,9 +2,7 @@ using System;
 using System.Xml.Serialization;
 
 using Evmelia.ObroBex.Entities.Common.ProductionOrder;
-using Evmelia.ObroBex.Entities.Exceptions;
 using Evmelia.ObroBex.Entities.Features;
-using Evmelia.ObroBex.Entities.Suppliers;
 using Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Warehouse.Stocks;
 

@@ -58,7 +58,7 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
             AddHeader(xmlDoc);
             XmlElement xmlRoot = AddRoot(xmlDoc);
             FeatureToXml("Entity", sample.Entity, xmlDoc, xmlRoot);
-            FeatureToXml("EntityType", Recipe.RecipeEntityTypeEnum.RecipeEntityTypeEnumToDb(sample.EntityType.Value), xmlDoc, xmlRoot);
+            FeatureToXml("EntityType", Evmelia.ObroBex.Entities.Recipe.ApplicationEnums.RecipeEntityTypeEnum.RecipeEntityTypeEnumToDb(sample.EntityType.Value), xmlDoc, xmlRoot);
             FeatureToXml("Batch", sample.BatchCode, xmlDoc, xmlRoot);
             FeatureToXml("InsDate", sample.InsDate, xmlDoc, xmlRoot);
             FeatureToXml("Workcenter", sample.Workcenter, xmlDoc, xmlRoot);

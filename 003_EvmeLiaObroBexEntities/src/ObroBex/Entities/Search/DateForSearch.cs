@@ -1,5 +1,4 @@
 using System;
-using Evmelia.ObroBex.Entities.BaseEntityCodeUtilities;
 
 namespace Evmelia.ObroBex.Entities.Search
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 
-using ElSys.Utility.Entity;
-using ElSys.Entities;
 using Evmelia.ObroBex.Entities;
 
 namespace Evmelia.ObroBex.Entities.Warehouse

@@ -1,6 +1,5 @@
 namespace Evmelia.ObroBex.Entities.Warehouse
 {
-    using Listino;
     
     /// <summary>
     /// Rappresenta le varie categorie di tipologia dei documenti in magazzino

@@ -1,5 +1,4 @@
 using System;
-using Evmelia.ObroBex.ElReport;
 
 namespace Evmelia.ObroBex.Entities.Sync.Common
 {

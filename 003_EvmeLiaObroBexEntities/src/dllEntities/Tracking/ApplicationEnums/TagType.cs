@@ -22,6 +22,8 @@ namespace Evmelia.ObroBex.Entities.Tracking.ApplicationEnums
         [EnumMember]
         BoolValue = 8,
         [EnumMember]
+        FloatValue = 16,
+        [EnumMember]
         StructValue = 100
     }
 }

@@ -1,12 +1,8 @@
 using System;
 
-using Evmelia.ObroBex.Entities.Common.ComponentModel.Attributes;
-using Evmelia.ObroBex.Entities.Common.ComponentModel.Rules;
 using Evmelia.ObroBex.Entities.Timing;
-using Evmelia.ObroBex.Entities.Production;
 using Evmelia.ObroBex.Entities.Users;
 
-using ER = Evmelia.ObroBex.Resources.EntityResources;
 
 namespace Evmelia.ObroBex.Entities.Timing
 {

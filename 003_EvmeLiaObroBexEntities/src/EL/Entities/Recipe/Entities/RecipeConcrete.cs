@@ -69,7 +69,8 @@ namespace Evmelia.ObroBex.Entities.Recipe
 
         public RecipeConcrete(RecipeMapping<TFeatureCode> recipeMapping)
         {
-            this._features.SetItems(recipeMapping.Features);
+            this._features = new AbstractFeatures<TFeatureCode>(recipeMapping.Features);
+            this._featuresConcrete = new AbstractFeaturesConcrete<TFeatureCode>();
             this._featuresConcrete.SetItems(recipeMapping.Features);
             this.DateIns = recipeMapping.DateIns;
             this.EntityType = recipeMapping.EntityType;

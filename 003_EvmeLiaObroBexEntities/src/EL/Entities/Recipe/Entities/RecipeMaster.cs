@@ -116,7 +116,7 @@ namespace Evmelia.ObroBex.Entities.Recipe
             this._id = entity.Id;
             this._dateIns = entity.DateIns;
             this._featureGroup = entity.FeatureGroup;
-            this._features.SetItems(entity.Features);
+            this._features = new AbstractFeatures<TFeatureCode>(entity.Features);
             this._machine = entity.Machine;
             this._name = entity.Name;
             this._workcenter = entity.Workcenter;

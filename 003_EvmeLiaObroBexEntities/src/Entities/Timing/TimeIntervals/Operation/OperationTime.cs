@@ -1,5 +1,4 @@
 using System;
-using Evmelia.ObroBex.Entities.Workcenters;
 using Evmelia.ObroBex.Entities.Common.Timing;
 
 namespace Evmelia.ObroBex.Entities.Timing.Opr

@@ -1,5 +1,4 @@
 using System;
-using Evmelia.ObroBex.Entities.Attributes;
 using System.Xml.Serialization;
 
 namespace Evmelia.ObroBex.Entities.Timing.Opr

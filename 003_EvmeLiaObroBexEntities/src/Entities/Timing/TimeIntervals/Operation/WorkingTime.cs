@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Evmelia.ObroBex.Entities.Attributes;
 using Evmelia.ObroBex.Entities.Timing.Workcenter;
 using Evmelia.ObroBex.Entities.Common;
 using Evmelia.ObroBex.Entities.Common.Timing;

@@ -1,5 +1,4 @@
 using System;
-using Evmelia.ObroBex.Entities.Attributes;
 using System.Xml.Serialization;
 using Evmelia.ObroBex.Entities.Common;
 using Evmelia.ObroBex.Entities.Common.Timing;

@@ -1,6 +1,5 @@
 using System;
 using Evmelia.ObroBex.Entities.Timing;
-using Evmelia.ObroBex.Entities.Workcenters;
 using Evmelia.ObroBex.Entities.Common;
 using Evmelia.ObroBex.Entities.Users;
 

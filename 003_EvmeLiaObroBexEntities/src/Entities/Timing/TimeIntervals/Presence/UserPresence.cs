@@ -1,7 +1,5 @@
 using System;
-using Evmelia.ObroBex.Entities.Attributes;
 using System.Xml.Serialization;
-using Evmelia.ObroBex.Entities.Workcenters;
 using Evmelia.ObroBex.Entities.Common;
 using Evmelia.ObroBex.Entities.Common.Timing;
 

@@ -1,10 +1,8 @@
 using System;
 using Evmelia.ObroBex.Entities.Timing;
 using Evmelia.ObroBex.Entities.Users;
-using Evmelia.ObroBex.Entities.Attributes;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Evmelia.ObroBex.Entities.Workcenters;
 using Evmelia.ObroBex.Entities.Common;
 
 namespace Evmelia.ObroBex.Entities.Timing.Presence {

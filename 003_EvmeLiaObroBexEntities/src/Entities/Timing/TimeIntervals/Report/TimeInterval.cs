@@ -1,6 +1,5 @@
 using System;
 using Evmelia.ObroBex.Entities.Common;
-using Evmelia.ObroBex.Entities.Workcenters;
 namespace Evmelia.ObroBex.Entities.Timing.Report
 {
 	public class TimeInterval : BaseEntity

@@ -5,7 +5,7 @@ namespace Evmelia.ObroBex.Entities.DataStore.ApplicationEnums
     using Evmelia.ObroBex.Entities.Base.Application;
 
     [Flags]
-    public enum TrkTubeIssue
+    public enum TrkTubeIssue : long
     {
         [DbText("None")]
         [LocalText("TrkTubeIssue.None")]
@@ -77,7 +77,52 @@ namespace Evmelia.ObroBex.Entities.DataStore.ApplicationEnums
 
         [DbText("UTN")]
         [LocalText("TrkTubeIssue.Utn")]
-        Utn = (1 << 20)
+        Utn = (1 << 20),
+        [DbText("Good")]
+        [LocalText("TrkTubeIssue.Good")]
+        Good = (1L << 21),
+        [DbText("SelfSalProc")]
+        [LocalText("TrkTubeIssue.SelfSalProc")]
+        SelfSalProc = (1L << 22),
+        [DbText("TestNegatives")]
+        [LocalText("TrkTubeIssue.TestNegatives")]
+        TestNegatives = (1L << 23),
+        [DbText("TestBrki")]
+        [LocalText("TrkTubeIssue.TestBrki")]
+        TestBrki = (1L << 24),
+        [DbText("Scarti")]
+        [LocalText("TrkTubeIssue.Scarti")]
+        Scarti = (1L << 25),
+        [DbText("CosDefect")]
+        [LocalText("TrkTubeIssue.CosDefect")]
+        CosDefect = (1L << 26),
+        [DbText("Fa")]
+        [LocalText("TrkTubeIssue.Fa")]
+        Fa = (1L << 27),
+        [DbText("Polished")]
+        [LocalText("TrkTubeIssue.Polished")]
+        Polished = (1L << 28),
+        [DbText("SelfSalSuper")]
+        [LocalText("TrkTubeIssue.SelfSalSuper")]
+        SelfSalSuper = (1L << 29),
+        [DbText("Asm")]
+        [LocalText("TrkTubeIssue.Asm")]
+        Asm = (1L << 30),
+        [DbText("Qua")]
+        [LocalText("TrkTubeIssue.Qua")]
+        Qua = (1L << 31),
+        [DbText("PercussedDirty")]
+        [LocalText("TrkTubeIssue.PercussedDirty")]
+        PercussedDirty = (1L << 32),
+        [DbText("Repercusse")]
+        [LocalText("TrkTubeIssue.Repercusse")]
+        Repercusse = (1L << 33),
+        [DbText("Cacce")]
+        [LocalText("TrkTubeIssue.Cacce")]
+        Cacce = (1L << 34),
+        [DbText("Raddrizzature")]
+        [LocalText("TrkTubeIssue.Raddrizzature")]
+        Raddrizzature = (1L << 35)
     }
 
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using Evmelia.ObroBex.Entities.Lsantenna;
 using System.Threading;
 using log4net;
 using System.Diagnostics;

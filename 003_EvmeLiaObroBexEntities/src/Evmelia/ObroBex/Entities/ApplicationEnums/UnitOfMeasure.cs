@@ -142,6 +142,22 @@ namespace Evmelia.ObroBex.Entities.ApplicationEnums
         [EnumMember]
         KgPerHour,
         [EnumMember]
-        NlPerMin
+        NlPerMin,
+        [EnumMember]
+        Min,
+        [EnumMember]
+        InchPerRev,
+        [EnumMember]
+        Mm3,
+        [EnumMember]
+        Cm3,
+        [EnumMember]
+        Bar,
+        [EnumMember]
+        mBar,
+        [EnumMember]
+        Torr,
+        [EnumMember]
+        mTorr
     }
 }

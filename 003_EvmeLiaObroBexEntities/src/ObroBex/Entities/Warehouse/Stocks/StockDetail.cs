@@ -1,4 +1,3 @@
-using ElSys.Utility.Entity;
 
 namespace Evmelia.ObroBex.Entities.Warehouse.Stocks
 {

@@ -4,6 +4,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse.ApplicationEnums
     {
         Ready = 0,
         InProcess = 1,
-        Confirmed = 2
+        Confirmed = 2,
+        Waiting = 3
     }
 }

@@ -1,6 +1,5 @@
 namespace Evmelia.ObroBex.Entities.Warehouse.Entry
 {
-    using Listino;
     using ApplicationEnums;
     
     public enum SupplierOrderStates

@@ -420,9 +420,9 @@ namespace Evmelia.ObroBex.Entities.Slitter
             if (!string.IsNullOrEmpty(po))
             {
                 if (poThick != this._thickness)
-                    throw new EntityException("10006", "AddPositions", "ERR_0020", po);
+                    throw new EntityException("10006", "AddPositions", "ERR_0020", new[] { po });
                 if (poWidth != width)
-                    throw new EntityException("10006", "AddPositions", "ERR_0021", po);
+                    throw new EntityException("10006", "AddPositions", "ERR_0021", new[] { po });
             }
             if (width * numPositions > AvailableWidth)
                 throw new EntityException("10005", "AddPositions", "ERR_0022");
@@ -460,9 +460,9 @@ namespace Evmelia.ObroBex.Entities.Slitter
             if (!string.IsNullOrEmpty(po))
             {
                 if (poThick != this._thickness)
-                    throw new EntityException("10006", "UpdatePosition", "ERR_0020", po);
+                    throw new EntityException("10006", "UpdatePosition", "ERR_0020", new[] { po });
                 if (poWidth != assCutPos.Width)
-                    throw new EntityException("10006", "UpdatePosition", "ERR_0021", po);
+                    throw new EntityException("10006", "UpdatePosition", "ERR_0021", new[] { po });
             }            
 
             assCutPos.Po = po;
@@ -531,7 +531,7 @@ namespace Evmelia.ObroBex.Entities.Slitter
             if (_width <= 0 || _width > 2000)
                 throw new EntityException("10501", "ValidatingMaster", "ERR_0001", new string[] { "WIDTH", "(0 - " + (ushort)2000 + "]" });
             if (string.IsNullOrEmpty(_workcenter))
-                throw new EntityException("10009", "ValidatingMaster", "ERR_0002", "WORKCENTER");
+                throw new EntityException("10009", "ValidatingMaster", "ERR_0002", new[] { "WORKCENTER" });
         }
         public AssemblingCutPosition GetPositionByProductionOrder(string po)
         {

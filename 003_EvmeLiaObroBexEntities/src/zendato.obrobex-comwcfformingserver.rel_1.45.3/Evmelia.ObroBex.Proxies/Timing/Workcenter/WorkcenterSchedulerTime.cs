@@ -1,10 +1,6 @@
 using System;
-using Evmelia.ObroBex.Entities.Common.ComponentModel.Attributes;
-using Evmelia.ObroBex.Entities.Common.ComponentModel.Rules;
-using Evmelia.ObroBex.Entities.Usdt;
 using Evmelia.ObroBex.Entities.Users;
 
-using ER = Evmelia.ObroBex.Resources.EntityResources;
 
 namespace Evmelia.ObroBex.Entities.Timing.Workcenter
 {

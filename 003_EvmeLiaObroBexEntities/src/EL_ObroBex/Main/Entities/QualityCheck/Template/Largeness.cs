@@ -1,6 +1,5 @@
 using System;
 using Evmelia.ObroBex.Entities.QualityCheck.ApplicationEnums;
-using Evmelia.ObroBex.Entities.QualityCheck.DataAdapter;
 using Evmelia.ObroBex.Entities.Features;
 using Evmelia.ObroBex.Entities.QualityCheck.Validators;
 

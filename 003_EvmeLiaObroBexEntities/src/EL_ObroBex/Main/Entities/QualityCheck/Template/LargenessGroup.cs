@@ -1,6 +1,5 @@
 using System;
 
-using Evmelia.ObroBex.Entities.QualityCheck.DataAdapter;
 
 namespace Evmelia.ObroBex.Entities.QualityCheck.Template
 {

@@ -1,7 +1,6 @@
 using System;
 
 using Evmelia.ObroBex.Entities.QualityCheck.ApplicationEnums;
-using Evmelia.ObroBex.Entities.QualityCheck.DataAdapter;
 using Evmelia.ObroBex.Entities.QualityCheck.Validators;
 using Evmelia.ObroBex.Entities.Features;
 

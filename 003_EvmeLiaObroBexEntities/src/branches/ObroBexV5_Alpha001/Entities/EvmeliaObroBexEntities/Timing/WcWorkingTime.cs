@@ -9,7 +9,7 @@ namespace Evmelia.ObroBex.Entities.Timing.Stoppage
     /// </summary>
     public class WcWorkingTime : BaseEntity
     {
-        public Workcenter Wrk { get; set; }
+        public Admin.WorkCenter.Workcenter Wrk { get; set; }
 
         public string Workcenter
         {

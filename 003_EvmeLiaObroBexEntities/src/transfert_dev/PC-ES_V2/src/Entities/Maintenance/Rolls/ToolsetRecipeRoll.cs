@@ -1,7 +1,5 @@
 using Evmelia.ObroBex.Entities.Base.Application;
 using System.Windows;
-using Evmelia.ObroBex.Entities.Tracking.Application;
-using Evmelia.ObroBex.Entities.Tracking.Classification;
 
 namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
 {
