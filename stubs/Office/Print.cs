@@ -58,13 +58,16 @@ namespace Microsoft.Office.Interop
             File.WriteAllText(PortFile(port), ToPostScript(lines.ToList()));
         }
 
-        /// <summary>A Windows path port ("C:\output.ps") is the file of that name in the TEMP folder, as a Windows
-        /// program started there would open it ("c:\output.ps"): paths are blind to case there.</summary>
+        /// <summary>A Windows path port ("C:\output.ps") is the file that PDFConverter's Ghostscript call opens. Its
+        /// command line holds c:\output.ps (Windows paths are blind to case), and Mono's Process splits a command line as
+        /// a POSIX shell does, where a backslash only escapes the next character: gs, started in the TEMP folder, opens
+        /// "c:output.ps" there.</summary>
         private static string PortFile(string port)
         {
             if (port.Length < 2 || port[1] != ':')
                 return port;
-            return Path.Combine(Environment.GetEnvironmentVariable("TEMP") ?? Path.GetTempPath(), port.ToLowerInvariant());
+            return Path.Combine(Environment.GetEnvironmentVariable("TEMP") ?? Path.GetTempPath(),
+                port.ToLowerInvariant().Replace("\\", ""));
         }
 
         private static string ToPostScript(List<string> lines)
