@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using Evmelia.ObroBex.Entities.Geometrics;
 using Evmelia.ObroBex.Net.CheckUtilities;
 using Evmelia.ObroBex.Net.Logging;
 using Evmelia.TalriVan.Entities.Base.Application;
@@ -39,6 +40,12 @@ namespace EvmeLia.Example
             LogOnManager.GetIstance().LogInfo("Example", "CRC computed: 0x" + crc.ToString("X4"));
             Console.WriteLine("002 log file " + Path.GetFullPath("example.log") + ", last line:");
             Console.WriteLine("    " + File.ReadAllLines("example.log").Last());
+
+            // 003: two bundles in the bay, their common space and the box that holds both
+            Position a = new Position(new Point(0, 0, 0), new Size(10, 10, 10));
+            Position b = new Position(new Point(5, 5, 5), new Size(10, 10, 10));
+            Console.WriteLine("003 " + a + " intersect " + b + " = " + a.Intersect(b));
+            Console.WriteLine("003 " + a + " join " + b + " = " + a.Join(b));
         }
     }
 }
