@@ -11,7 +11,7 @@ namespace PDFConverter
     {
         public static string CreatePdf(string action, string file, string directory)
         {
-            string pdfFile = Path.Combine(directory, file).Replace(".doc", ".pdf");
+            string pdfFile = Path.ChangeExtension(Path.Combine(directory, file), ".pdf");
             object oMissing = System.Reflection.Missing.Value;
 
             try
@@ -104,7 +104,7 @@ namespace PDFConverter
             if (gswin32cInstallationPath != null && gswin32cInstallationPath != string.Empty)
             {
                 gswin32c = gswin32cInstallationPath.Trim().Trim('"');
-                string gsArguments = "-q -dNOPAUSE -sDEVICE=pdfwrite -sOutputFile=\"" + fileName.Replace(".doc", ".pdf").Replace("\"", string.Empty) + "\"  -f c:\\output.ps";
+                string gsArguments = "-q -dNOPAUSE -sDEVICE=pdfwrite -sOutputFile=\"" + Path.ChangeExtension(fileName, ".pdf").Replace("\"", string.Empty) + "\"  -f c:\\output.ps";
                 Process process = new Process();
                 ProcessStartInfo procinfo = new ProcessStartInfo(gswin32c, gsArguments);
                 procinfo.WorkingDirectory = Environment.GetEnvironmentVariable("TEMP");

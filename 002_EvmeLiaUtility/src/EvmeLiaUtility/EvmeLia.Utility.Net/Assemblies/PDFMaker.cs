@@ -14,6 +14,7 @@ namespace Evmelia.ObroBex.Net.PDFMaker
         private Document doc;
         private PdfWriter writer;
         private string path;
+        private FileStream stream;
 
         public PdfMaker(string filename = null)
         {
@@ -23,7 +24,7 @@ namespace Evmelia.ObroBex.Net.PDFMaker
                 path = filename.ToLower().EndsWith("pdf") ? filename : filename + ".pdf";
 
             doc = new Document();
-            writer = PdfWriter.GetInstance(doc, new FileStream(path, FileMode.Create));
+            writer = PdfWriter.GetInstance(doc, stream = new FileStream(path, FileMode.Create));
 
             doc.Open();
 
@@ -71,7 +72,10 @@ namespace Evmelia.ObroBex.Net.PDFMaker
 
         public void Reset()
         {
+            stream.Close();
             doc = new Document();
+            writer = PdfWriter.GetInstance(doc, stream = new FileStream(path, FileMode.Create));
+            doc.Open();
         }
 
         public void ShowFile(bool waitForClose = false)

@@ -68,7 +68,7 @@ namespace Evmelia.ObroBex.Net.Logging
             SqlDataReader rdr = null;
 
             _connection = new SqlConnection(ConfigurationManager.ConnectionStrings["SqlServer"].ToString());
-            SqlCommand cmd = new SqlCommand("SELECT LOG_MESSAGE,LOG_FUNCTION,LOG_MACHINE,LOG_MODULE" +
+            SqlCommand cmd = new SqlCommand("SELECT LOG_MESSAGE,LOG_FUNCTION,LOG_MACHINE,LOG_MODULE,LOG_TYPE" +
             ",LOG_DATE,LOG_ID,LOG_ENV FROM GEN_TB_LOG ORDER BY LOG_MODULE", _connection);
 
             Collection<InfoLog> infocol = new Collection<InfoLog>();
@@ -79,7 +79,7 @@ namespace Evmelia.ObroBex.Net.Logging
                 while (rdr.Read())
                 {
                     InfoLog info = new InfoLog((Guid)rdr["LOG_ID"], (DateTime)rdr["LOG_DATE"],
-                    (String)rdr["LOG_MODULE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], (String)rdr["LOG_MODULE"]);
+                    (String)rdr["LOG_TYPE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], (String)rdr["LOG_MODULE"]);
                     infocol.Add(info);
                 }
             }
@@ -178,7 +178,7 @@ namespace Evmelia.ObroBex.Net.Logging
                 while (rdr.Read())
                 {
                     InfoLog info = new InfoLog((Guid)rdr["LOG_ID"], (DateTime)rdr["LOG_DATE"],
-                     (String)rdr["LOG_MODULE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], (String)rdr["LOG_MODULE"]);
+                     (String)rdr["LOG_TYPE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], (String)rdr["LOG_MODULE"]);
                     infocol.Add(info);
                 }
             }
