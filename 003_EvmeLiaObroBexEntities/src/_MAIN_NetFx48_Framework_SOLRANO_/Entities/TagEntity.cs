@@ -672,7 +672,7 @@ namespace Evmelia.ObroBex.Entities.Tracking
             {
                 string separator = "\\";
                 int _index = this.Name.LastIndexOf(separator);
-                _onlyName = _index >= 0 ? this.Name.Substring(_index) : this.Name;
+                _onlyName = _index >= 0 ? this.Name.Substring(_index + 1) : this.Name;
                 return _onlyName;
             }
             else

@@ -779,6 +779,8 @@ namespace Evmelia.ObroBex.Entities.Timing.Stoppage
             this.workcenters = workcenters;
             this.origine = origin;
             this.Note = note;
+            this.Start = StartStoppage;
+            this.End = EndStoppage;
         }
         public StopLight()
         {
@@ -997,7 +999,7 @@ namespace Evmelia.ObroBex.Entities.Timing.Stoppage
                 this._enabled = r.Enabled;
                 this._failure = r.Failure;
                 this._callMaintenance = r.CallMaintenance;
-                this._reasonGroup = r.WorkcentersCommaSeparated_;
+                this._reasonGroup = r.ReasonGroup;
                 this._parent = null;
             }
     }

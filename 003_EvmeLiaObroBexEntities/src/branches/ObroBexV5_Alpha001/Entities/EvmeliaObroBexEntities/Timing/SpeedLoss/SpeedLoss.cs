@@ -118,11 +118,16 @@ namespace Evmelia.ObroBex.Entities.Timing.SpeedLossFolder
         public void SortReasonByHierarchyRicorsiveFunction(EntityCollection<SpeedLossReason> resList, int i )
         {           
 
-            if (ret.Any())
+            if (i < resList.Count)
             {
-                if (resList[i].ParentCode == null)
+                if (resList[i].ParentCode == (ret.Any() ? ret.Last().ReasonCode : null))
+                {
                    this.ret.Add(resList[i]);                
+                   i = -1;
+                }
+                SortReasonByHierarchyRicorsiveFunction(resList, i + 1);
             }
+            StopActualReasons = ret;
         }
 
         #endregion
