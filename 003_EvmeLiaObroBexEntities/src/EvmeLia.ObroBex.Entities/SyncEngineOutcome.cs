@@ -17,6 +17,7 @@ namespace Evmelia.ObroBex.Engine.Sync.Common {
 		}
 
 		public void AddElement( ApplicationEnums.SyncTransportState sts ) {
+			_totCount++;
 			switch( sts ) { 
 				case ApplicationEnums.SyncTransportState.OK: 
 					_okCount++;
@@ -55,7 +56,7 @@ namespace Evmelia.ObroBex.Engine.Sync.Common {
 		public int Duration {
 			get { 
 				TimeSpan duration = DateTime.Now.Subtract( _iniDateTime );
-				return duration.Seconds;
+				return (int)duration.TotalSeconds;
 			} 
 		}
 

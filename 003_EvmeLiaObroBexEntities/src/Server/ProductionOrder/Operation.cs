@@ -354,7 +354,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
                                 density = side1 * thickness * 4 * 0.0248F;
                             }
                             else
-                                if (side2 > 0 && side2 > 0)
+                                if (side1 > 0 && side2 > 0)
                                 {
                                     density = side1 * thickness * 2 * (side2 * thickness * 2) * 0.0248F;
                                 }
@@ -401,7 +401,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
                                 density = side1 * thickness * 4 * 0.0248F;
                             }
                             else
-                                if (side2 > 0 && side2 > 0)
+                                if (side1 > 0 && side2 > 0)
                                 {
                                     density = side1 * thickness * 2 * (side2 * thickness * 2) * 0.0248F;
                                 }

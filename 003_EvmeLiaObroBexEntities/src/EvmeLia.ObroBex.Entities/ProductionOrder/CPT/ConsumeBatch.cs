@@ -47,7 +47,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
 
         protected BatchField _batch;
         protected Operation _poOpr;
-        protected EntityCollection<ConsumeVerify> _verify;
+        protected EntityCollection<ConsumeVerify> _verify = new EntityCollection<ConsumeVerify>();
         protected EntityCollection<ConfirmBatch > _children;
 
         private string _program = string.Empty;

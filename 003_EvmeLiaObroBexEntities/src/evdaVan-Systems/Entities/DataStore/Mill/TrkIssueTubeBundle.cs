@@ -21,8 +21,8 @@ namespace Evmelia.ObroBex.Entities.DataStore.Mill
 
         public TrkIssueTubeBundle(TrkIssueTubeBundle copy) : base(copy)
         {
-            _trkIssue = copy.TrkIssue == null ? null : new BaseEnum<TrkTubeIssue>(copy.TrkIssue.Value);
-            _heat2 = copy.Heat;
+            TrkIssue = copy.TrkIssue == null ? null : new BaseEnum<TrkTubeIssue>(copy.TrkIssue.Value);
+            _heat2 = copy.Heat2;
             _length = copy.Length;
         }
 

@@ -56,7 +56,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
             {
                 return System.Math.Round(_prodWeight / 1000, 2);
             }
-            set { _prodWeight = value; }
+            set { _prodWeight = value * 1000; }
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
             {
                 return System.Math.Round(_cnsWeight / 1000, 2);
             }
-            set { _cnsWeight = value; }
+            set { _cnsWeight = value * 1000; }
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
             {
                 return System.Math.Round(_scrWeight / 1000, 2);
             }
-            set { _scrWeight = value; }
+            set { _scrWeight = value * 1000; }
         }
 
         [DataMember]
