@@ -195,13 +195,13 @@ namespace Evmelia.ObroBex.Entities.XR
 
                         if (smp.sampleType != ApplicationEnums.SampleType.ND)
                         {
-                            Int32 ConsideraDoppione = 0;
+                            Int32 ConsideraDoppione = -1;
                             if (I + 1 < _samples.Count && smp.lastMeasure == _samples[I + 1].lastMeasure)
                                 ConsideraDoppione = I + 1;
                             else if (I > 0 && smp.lastMeasure == _samples[I - 1].lastMeasure)
                                 ConsideraDoppione = I - 1;
 
-                            if (ConsideraDoppione > 0)
+                            if (ConsideraDoppione >= 0)
                             {
                                 TempNumerMeasure = _samples[ConsideraDoppione].GetTotMeasureNumber;
                                 if (TempNumerMeasure > 0)

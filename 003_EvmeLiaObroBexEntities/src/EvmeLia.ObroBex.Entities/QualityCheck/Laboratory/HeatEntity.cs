@@ -53,9 +53,9 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Laboratory
                     Convert.ToDouble(
                         GetFeatureValue(FeatureCode.ChemicalElementCarbon) +
                         (GetFeatureValue(FeatureCode.ChemicalElementManganese) / 6.0) +
-                        (GetFeatureValue(FeatureCode.ChemicalElementChromium) + GetFeatureValue(FeatureCode.ChemicalElementMolybdenum) 
-                        + GetFeatureValue(FeatureCode.ChemicalElementVanadium) / 5.0) +
-                        (GetFeatureValue(FeatureCode.ChemicalElementNickel) + GetFeatureValue(FeatureCode.ChemicalElementCopper) / 15.0))
+                        ((GetFeatureValue(FeatureCode.ChemicalElementChromium) + GetFeatureValue(FeatureCode.ChemicalElementMolybdenum) 
+                        + GetFeatureValue(FeatureCode.ChemicalElementVanadium)) / 5.0) +
+                        ((GetFeatureValue(FeatureCode.ChemicalElementNickel) + GetFeatureValue(FeatureCode.ChemicalElementCopper)) / 15.0))
                     ,3);
                 return _ce;
             }

@@ -79,8 +79,8 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
             Double value;
             GetTolTableVals(tabMid, out tol1, out value);
             limitNominal = this.SetCombinateValueMid(_initializer.Largeness.MiddleDefValue, tabValue, tabMid, tabMid);
-            limitDown = this.SetCombinateValueMin(_initializer.Largeness.MinDefValue, limitNominal, tabInf, tol1, limitNominal + this.TolleranceDown);
-            limitUp = this.SetCombinateValueMax(_initializer.Largeness.MaxDefValue, limitNominal, tabSup, value, limitNominal + this.TolleranceUp);
+            limitDown = this.SetCombinateValueMin(_initializer.Largeness.MinDefValue, limitNominal, tabInf, tol1, limitDown);
+            limitUp = this.SetCombinateValueMax(_initializer.Largeness.MaxDefValue, limitNominal, tabSup, value, limitUp);
             _nominalValue = limitNominal;
             _limitDown = limitDown;
             _limitUp = limitUp;

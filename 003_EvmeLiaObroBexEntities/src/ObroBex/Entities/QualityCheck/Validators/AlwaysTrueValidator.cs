@@ -34,5 +34,16 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
                 return Int32.MaxValue;
             }
         }
+
+        public override bool IsSampleValid(SampleBase sample)
+        {
+            return true;
+        }
+
+        public override bool IsSampleValid(SampleBase sample, out bool[] arrResult)
+        {
+            arrResult = new bool[] { true, true, true, true, true };
+            return true;
+        }
     }
 }
