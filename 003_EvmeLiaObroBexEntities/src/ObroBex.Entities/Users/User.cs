@@ -91,7 +91,7 @@ namespace Evmelia.ObroBex.Entities.Users
         public string NameSurname
         {
             get { return Name + " " + Surname; }
-            set { _name = value; }
+            set { }
         }
         
         public string SurnameName
@@ -229,7 +229,7 @@ namespace Evmelia.ObroBex.Entities.Users
         public List<string> GroupsList
         {
             get {
-                SetGroupList();
+                if (_groups != null) SetGroupList();
                 return _groupList;
             }
             set 

@@ -239,7 +239,7 @@ namespace Evmelia.ObroBex.Entities.Admin.Pulpit
 			{
 				toRet = ((PulpitSetting)obj).Pulpit == _pulpit;
 			}
-			return base.Equals(obj);
+			return toRet;
 		}
 
 		public override int GetHashCode()
