@@ -123,7 +123,7 @@ namespace Evmelia.ObroBex.Entities.Features {
                 case FeatureType.Numeric:
                     return ToRawStringValueNum(dataValue, precision);
                 case FeatureType.YesNo:
-                    return Convert.ToString(dataValue);
+                    return Convert.ToString(Convert.ToByte(dataValue));
                 case FeatureType.Blob:
                     return Convert.ToString(dataValue);
             }

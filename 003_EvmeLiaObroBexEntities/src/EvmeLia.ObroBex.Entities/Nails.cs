@@ -385,7 +385,7 @@ namespace Evmelia.ObroBex.Entities {
 			return oprType.ToUpper() == MILLING_OPERATION_TYPE || oprType.ToUpper() == MILLING_OPERATION_TYPE_T || oprType.ToUpper() == MILLING_OPERATION_DALSARIO;
 		}
 		public static bool IsDrawingOprType( string oprType ) {
-			return oprType.ToUpper() == DRAWING_OPERATION_TYPE || oprType == DRAWING_OPERATION_TYPE_T;
+			return oprType.ToUpper() == DRAWING_OPERATION_TYPE || oprType.ToUpper() == DRAWING_OPERATION_TYPE_T;
 		}
 
 		/// <summary>

@@ -106,7 +106,7 @@ namespace Evmelia.ObroBex.Entities.Base.Application
         int port = 0;
         try
           {
-          port = System.Convert.ToInt32(ConfigurationManager.AppSettings["MainServicePort"]);
+          port = int.Parse(ConfigurationManager.AppSettings["MainServicePort"]);
           }
         catch (Exception)
           {
@@ -141,7 +141,7 @@ namespace Evmelia.ObroBex.Entities.Base.Application
         int port = 0;
         try
           {
-          port = System.Convert.ToInt32(ConfigurationManager.AppSettings["TrackingTcpServicePort"]);
+          port = int.Parse(ConfigurationManager.AppSettings["TrackingTcpServicePort"]);
           }
         catch (Exception)
           {

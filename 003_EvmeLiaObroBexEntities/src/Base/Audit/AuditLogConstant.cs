@@ -185,7 +185,7 @@ namespace Evmelia.ObroBex.Entities.Base.Audit
             {
                 if (field.IsLiteral)
                 {
-                    if (field.Name.Contains(ENTITY_TYPE_OPERATION_TYPE))
+                    if (field.Name.StartsWith(ENTITY_TYPE_OPERATION_TYPE))
                         list.Add(field.GetValue(obj).ToString());
                 }
             }

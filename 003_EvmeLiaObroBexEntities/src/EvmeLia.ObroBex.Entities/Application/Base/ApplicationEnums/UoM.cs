@@ -34,7 +34,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
         [UoM(UoMDimension.Time, UoMSystem.Generic, UoM.Sec, 1, "s")]
         Sec = 10,
         [EnumMember]
-        [UoM(UoMDimension.Time, UoMSystem.Generic, UoM.Sec, 0.001, "s")]
+        [UoM(UoMDimension.Time, UoMSystem.Generic, UoM.Sec, 0.001, "ms")]
         msec = 11,
         #endregion
 
@@ -73,7 +73,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
         [UoM(UoMDimension.Area, UoMSystem.SI, UoM.Meter2, 1d, "m²")]
         Meter2 = 70,
         [EnumMember]
-        [UoM(UoMDimension.Area, UoMSystem.SI, UoM.Meter2, 1000000, "mm²")]
+        [UoM(UoMDimension.Area, UoMSystem.SI, UoM.Meter2, 0.000001, "mm²")]
         Mm2 = 73,
         #endregion
 
@@ -82,7 +82,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
         [UoM(UoMDimension.Volume, UoMSystem.SI, UoM.Meter3, 1, "m³")]
         Meter3 = 90,
         [EnumMember]
-        [UoM(UoMDimension.Volume, UoMSystem.SI, UoM.Meter3, 1000000000d, "mm³")]
+        [UoM(UoMDimension.Volume, UoMSystem.SI, UoM.Meter3, 0.000000001d, "mm³")]
         Mm3 = 93,
         [EnumMember]
         [UoM(UoMDimension.Volume, UoMSystem.SI, UoM.Meter3, 1d / 1000, "l")]
@@ -94,7 +94,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
         [UoM(UoMDimension.Angle, UoMSystem.Generic, UoM.Rad, 1, "rad")]
         Rad = 110,
         [EnumMember]
-        [UoM(UoMDimension.Angle, UoMSystem.Generic, UoM.Rad, 180 / Math.PI, "°")]
+        [UoM(UoMDimension.Angle, UoMSystem.Generic, UoM.Rad, Math.PI / 180, "°")]
         ArcDegree = 115,
         #endregion
 
@@ -106,7 +106,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
 
         #region Voltage
         [EnumMember]
-        [UoM(UoMDimension.Current, UoMSystem.Generic, UoM.Voltage, 1, "V")]
+        [UoM(UoMDimension.Voltage, UoMSystem.Generic, UoM.Voltage, 1, "V")]
         Voltage = 125,
         #endregion
 
@@ -133,10 +133,10 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
         [UoM(UoMDimension.Temperature, UoMSystem.Generic, UoM.Kelvin, 1, "K")]
         Kelvin = 150,
         [EnumMember]
-        [UoM(UoMDimension.Temperature, UoMSystem.SI, UoM.Kelvin, double.NaN, "°C")]
+        [UoM(UoMDimension.Temperature, UoMSystem.SI, UoM.Celsius, 1, "°C")]
         Celsius = 151,
         [EnumMember]
-        [UoM(UoMDimension.Temperature, UoMSystem.UK, UoM.Kelvin, double.NaN, "°F")]
+        [UoM(UoMDimension.Temperature, UoMSystem.UK, UoM.Fahrenheit, 1, "°F")]
         Fahrenheit = 152,
         #endregion
 
@@ -181,7 +181,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
         [UoM(UoMDimension.AngSpeed, UoMSystem.Generic, UoM.RadPerS, Math.PI * 2 / 60, "rpm")]
         Rpm = 202,
         [EnumMember]
-        [UoM(UoMDimension.AngSpeed, UoMSystem.Generic, UoM.RadPerS, 180 / Math.PI, "°/s")]
+        [UoM(UoMDimension.AngSpeed, UoMSystem.Generic, UoM.RadPerS, Math.PI / 180, "°/s")]
         ArcDegreePerS = 205,
         #endregion
 
@@ -190,7 +190,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
         [UoM(UoMDimension.AngAcc, UoMSystem.Generic, UoM.RadPerS2, 1, "rad/s²")]
         RadPerS2 = 210,
         [EnumMember]
-        [UoM(UoMDimension.AngAcc, UoMSystem.Generic, UoM.RadPerS2, 180 / Math.PI, "°/s²")]
+        [UoM(UoMDimension.AngAcc, UoMSystem.Generic, UoM.RadPerS2, Math.PI / 180, "°/s²")]
         ArcDegreePerS2 = 215,
         #endregion
 
@@ -208,7 +208,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
         [UoM(UoMDimension.AreaWeight, UoMSystem.SI, UoM.gPerM2, 1000, "kg/m²")]
         kgPerM2 = 231,
         [EnumMember]
-        [UoM(UoMDimension.AreaWeight, UoMSystem.SI, UoM.gPerM2, 1000d * 1000 * 1000, "kg/m²")]
+        [UoM(UoMDimension.AreaWeight, UoMSystem.SI, UoM.gPerM2, 1000d * 1000 * 1000, "kg/mm²")]
         kgPerMm2 = 232,
         #endregion
 
@@ -307,7 +307,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
         [UoM(UoMDimension.Flow, UoMSystem.Generic, UoM.dm3PerMin, 1, "dm³/min")]
         dm3PerMin = 342,
         [EnumMember]
-        [UoM(UoMDimension.Flow, UoMSystem.Generic, UoM.dm3PerMin, 1, "dm³/H")]
+        [UoM(UoMDimension.Flow, UoMSystem.Generic, UoM.dm3PerMin, 1d / 60, "dm³/H")]
         dm3PerH = 343,
         #endregion
 

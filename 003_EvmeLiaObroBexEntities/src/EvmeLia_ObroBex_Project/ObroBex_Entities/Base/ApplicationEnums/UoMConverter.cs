@@ -190,6 +190,12 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
 
                 else if ((fromAttr.BaseUM == UoM.Celsius) && (toAttr.BaseUM == UoM.Kelvin))
                     valBase = CelsiusToKelvin(valBase);
+
+                else if ((fromAttr.BaseUM == UoM.Celsius) && (toAttr.BaseUM == UoM.Fahrenheit))
+                    valBase = KelvinToFahrenheit(CelsiusToKelvin(valBase));
+
+                else if ((fromAttr.BaseUM == UoM.Fahrenheit) && (toAttr.BaseUM == UoM.Celsius))
+                    valBase = KelvinToCelsius(FahrenheitToKelvin(valBase));
             }
 
             return valBase / toAttr.ScaleUM;
