@@ -5,11 +5,6 @@ using Xunit;
 
 namespace EvmeLia.Tests.Core2
 {
-    public class FixedClock : IServerDateTime
-    {
-        public DateTime Now { get; set; }
-    }
-
     public class CounterTests
     {
         private static Count Counter(string format, Count.ResetEvent reset, string actual, string fix = "", uint max = 0)

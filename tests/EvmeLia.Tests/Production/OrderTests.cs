@@ -11,10 +11,7 @@ namespace EvmeLia.Tests.Production
 {
     public class OrderTests
     {
-        private class Clock : IServerDateTime
-        {
-            public DateTime Now { get { return new DateTime(2024, 3, 11, 8, 0, 0); } }
-        }
+        private static readonly FixedClock Clock = new FixedClock { Now = new DateTime(2024, 3, 11, 8, 0, 0) };
 
         // The data layer fills the lazy collections.
         private class LoadedOperation : OperationSaleOrder
@@ -101,12 +98,12 @@ namespace EvmeLia.Tests.Production
         [Fact]
         public void PlanRowsTakeTheNextRowAndSequenceOfTheirMaster()
         {
-            ServerDateTime.Init(new Clock());
+            ServerDateTime.Init(Clock);
             LoadedOperation op = new LoadedOperation(new SaleOrder { So = "S1", Position = "10", Customer = "C1" });
             LoadedPPL master = new LoadedPPL(op);
             Assert.Equal(500m, master.Quantity);
             AbstractPPLRow<FeatureCode> first = new AbstractPPLRow<FeatureCode>(master, op);
-            Assert.Equal(new object[] { "010", (short)1, "S1", "P1", new Clock().Now }, new object[] { first.Row, first.Sequence, first.SaleOrder, first.Po, first.StatusDate });
+            Assert.Equal(new object[] { "010", (short)1, "S1", "P1", Clock.Now }, new object[] { first.Row, first.Sequence, first.SaleOrder, first.Po, first.StatusDate });
             master.PPLRows.Add(first);
             AbstractPPLRow<FeatureCode> second = new AbstractPPLRow<FeatureCode>(master, op);
             Assert.Equal("020", second.Row);
@@ -119,14 +116,14 @@ namespace EvmeLia.Tests.Production
         [InlineData("X", "010")]
         public void NextPlanRowRoundsUpToTheNextTen(string last, string expected)
         {
-            ServerDateTime.Init(new Clock());
+            ServerDateTime.Init(Clock);
             Assert.Equal(expected, new LoadedPPL(new LoadedOperation(), new LoadedRow(last, 7, null)).NextPPLRow());
         }
 
         [Fact]
         public void PlanAcceptsAnOperationWithTheSameClassAndDimensions()
         {
-            ServerDateTime.Init(new Clock());
+            ServerDateTime.Init(Clock);
             LoadedOperation planned = With(new LoadedOperation(new SaleOrder()), FeatureCode.Thickness, 2m);
             LoadedPPL master = new LoadedPPL(planned, new LoadedRow("010", 1, planned));
             Assert.True(master.HasRowCompatible(With(new LoadedOperation(new SaleOrder()), FeatureCode.Thickness, 2m)));

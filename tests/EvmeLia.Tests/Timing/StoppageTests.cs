@@ -24,7 +24,7 @@ namespace EvmeLia.Tests.Timing
 
         public StoppageTests()
         {
-            ServerDateTime.Init(new TimeIntervalTests.Clock());
+            ServerDateTime.Init(TimeIntervalTests.Clock);
             QuickTranslator.Translate = s => s;
             BaseEntity.DefaultStaticFilter = null;
         }

@@ -13,16 +13,13 @@ namespace EvmeLia.Tests.Timing
 {
     public class TimeIntervalTests
     {
-        internal class Clock : IServerDateTime
-        {
-            public DateTime Now { get { return new DateTime(2024, 3, 11, 10, 15, 0); } }
-        }
+        internal static readonly FixedClock Clock = new FixedClock { Now = new DateTime(2024, 3, 11, 10, 15, 0) };
 
         private static readonly DateTime At8 = new DateTime(2024, 3, 11, 8, 0, 0);
 
         public TimeIntervalTests()
         {
-            ServerDateTime.Init(new Clock());
+            ServerDateTime.Init(Clock);
             QuickTranslator.Translate = s => s;
         }
 
@@ -33,7 +30,7 @@ namespace EvmeLia.Tests.Timing
             Assert.Equal(new object[] { 90.0, "01 : 30 . 00", "01 HOURS 30 MINUTES", true, false }, new object[] { stop.TotalMinutes, stop.FormatedTimeInterval, stop.TimeIntervalHourMin, stop.TimeIntervalValidate(), stop.IsEmpty() });
 
             OperationTime open = new OperationTime(Guid.NewGuid(), "P1", "0010", "WC1", At8, null, false);
-            Assert.Equal(new object[] { 135.0, new Clock().Now, true }, new object[] { open.TotalMinutes, open.EndOrNow, open.TimeIntervalValidate() });
+            Assert.Equal(new object[] { 135.0, Clock.Now, true }, new object[] { open.TotalMinutes, open.EndOrNow, open.TimeIntervalValidate() });
         }
 
         [Theory]
