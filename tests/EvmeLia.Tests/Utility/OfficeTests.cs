@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -96,10 +95,7 @@ namespace EvmeLia.Tests.Utility
 
         private static string PdfText(string pdf)
         {
-            Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return text;
+            return PdfTests.Run("pdftotext", "\"" + pdf + "\" -");
         }
 
         [Fact]

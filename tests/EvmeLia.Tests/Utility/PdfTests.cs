@@ -22,7 +22,7 @@ namespace EvmeLia.Tests.Utility
             catch (Win32Exception) { }
         }
 
-        private static string Run(string tool, string args)
+        internal static string Run(string tool, string args)
         {
             Process p = Process.Start(new ProcessStartInfo(tool, args) { UseShellExecute = false, RedirectStandardOutput = true });
             string output = p.StandardOutput.ReadToEnd();
