@@ -7,7 +7,7 @@ namespace EvmeLia.Tests.Core2
 {
     public class CounterTests
     {
-        private static Count Counter(string format, Count.ResetEvent reset, string actual, string fix = "", uint max = 0)
+        private static Count Counter(string format, Count.ResetEvent reset, string actual, string fix = null, uint max = 0)
         {
             return new Count { FormatString = format, ProgrResetEvent = reset, ActualValue = actual, FixValue = fix, ProgrMaxValue = max };
         }
@@ -37,7 +37,7 @@ namespace EvmeLia.Tests.Core2
         [InlineData("yyyymmpppp", Count.ResetEvent.Year, "2024030007", "", 0u, "2024040008")]
         [InlineData("yyyymmpppp", Count.ResetEvent.Year, "2023120007", "", 0u, "2024040001")]
         [InlineData("ffyypppp", Count.ResetEvent.Number, "BD240005", "BD-X", 9u, "BD240006")]
-        [InlineData("ffyypppp", Count.ResetEvent.Number, "BD240010", "BD-X", 9u, "BD240001")]
+        [InlineData("ffffyyppp", Count.ResetEvent.Number, "COIL24999", "COIL", 999u, "COIL24001")]
         public void NextValueResetsOnItsEvent(string format, Count.ResetEvent reset, string actual, string fix, uint max, string expected)
         {
             Assert.Equal(expected, Counter(format, reset, actual, fix, max).NextValue(new DateTime(2024, 4, 1)).ActualValue);

@@ -82,13 +82,14 @@ namespace EvmeLia.Tests.Production
         [InlineData(null, 0, 0, 0, 312.5)]
         [InlineData(60.0, 2, 0, 0, 347.608)]
         [InlineData(0.0, 2, 40, 0, 126.008)]
-        [InlineData(0.0, 2, 50, 30, 1.680)]
+        [InlineData(60.0, 2, 0, 0, 347.608, FeatureCode.EquivalentDiameter)]
+        [InlineData(0.0, 2, 50, 30, 126.008)]
         [InlineData(0.0, 2, 0, 30, 312.5)]
-        public void QuantityInMetersUsesTheSectionOfTheTube(double? diameter, int thickness, int side1, int side2, double expected)
+        public void QuantityInMetersUsesTheSectionOfTheTube(double? diameter, int thickness, int side1, int side2, double expected, FeatureCode diameterCode = FeatureCode.Diameter)
         {
             OperationSaleOrder opr = new OperationSaleOrder { ScheduledQuantity = 1000, RemainQuantity = 1000 };
             if (diameter.HasValue)
-                With(With(With(With(opr, FeatureCode.Diameter, diameter.Value), FeatureCode.Thickness, thickness), FeatureCode.Side1, side1), FeatureCode.Side2, side2);
+                With(With(With(With(opr, diameterCode, diameter.Value), FeatureCode.Thickness, thickness), FeatureCode.Side1, side1), FeatureCode.Side2, side2);
             Assert.Equal(expected, opr.ScheduledQuantityInMeter, 3);
             Assert.Equal(expected, opr.RemainQuantityInMeter, 3);
             With(opr, FeatureCode.CoefficientWeight, 2.5);
@@ -129,6 +130,8 @@ namespace EvmeLia.Tests.Production
             Assert.True(master.HasRowCompatible(With(new LoadedOperation(new SaleOrder()), FeatureCode.Thickness, 2m)));
             Assert.False(master.HasRowCompatible(With(new LoadedOperation(new SaleOrder()), FeatureCode.Thickness, 3m)));
             Assert.False(master.HasRowCompatible(With(new LoadedOperation(), FeatureCode.Thickness, 2m)));
+            LoadedOperation thick = With(new LoadedOperation(new SaleOrder()), FeatureCode.Thickness, 3.0m), thin = With(new LoadedOperation(new SaleOrder()), FeatureCode.Thickness, 2.5m);
+            Assert.True(new LoadedPPL(thick, new LoadedRow("010", 1, thick), new LoadedRow("020", 2, thin)).HasRowCompatible(With(new LoadedOperation(new SaleOrder()), FeatureCode.Thickness, 2.5m)));
             Assert.Equal("010", new LoadedPPL(planned).NextPPLRow());
             Assert.Equal(1, new LoadedPPL(planned).NextPPLSequence());
         }

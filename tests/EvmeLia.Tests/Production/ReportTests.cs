@@ -13,15 +13,17 @@ namespace EvmeLia.Tests.Production
         [Fact]
         public void BalanceKeepsItsKilogramsThroughTheServiceContract()
         {
-            BalanceY sent = new BalanceY { Year = 2024, ProducedWeight = 12340, ConsumedWeight = 15000, ScrapWeight = 660 };
+            BalanceY sent = new BalanceY { Year = 2024, ProducedWeight = 12346, ConsumedWeight = 15000, ScrapWeight = 660 };
             DataContractSerializer dcs = new DataContractSerializer(typeof(BalanceY));
             MemoryStream stream = new MemoryStream();
             dcs.WriteObject(stream, sent);
             stream.Position = 0;
             BalanceY got = (BalanceY)dcs.ReadObject(stream);
 
-            Assert.Equal(new[] { 12340m, 15000m, 660m }, new[] { got.ProducedWeight, got.ConsumedWeight, got.ScrapWeight });
-            Assert.Equal(new[] { 12.34m, 15m, 0.66m }, new[] { got.ProducedWeightTon, got.ConsumedWeightTon, got.ScrapWeightTon });
+            Assert.Equal(new[] { 12346m, 15000m, 660m }, new[] { got.ProducedWeight, got.ConsumedWeight, got.ScrapWeight });
+            Assert.Equal(new[] { 12.35m, 15m, 0.66m }, new[] { got.ProducedWeightTon, got.ConsumedWeightTon, got.ScrapWeightTon });
+            got.ScrapWeightTon = 1.5m;
+            Assert.Equal(1500m, got.ScrapWeight);
         }
 
         [Fact]
@@ -58,7 +60,8 @@ namespace EvmeLia.Tests.Production
         [InlineData(100, 1200, false, 0, 900)]
         [InlineData(0, 250, true, 750, 1000)]
         [InlineData(0, 0, false, 0, 0)]
-        public void DefectPositionsAreMirroredOnTheBatchLength(int from, int to, bool all, int fromRev, int toRev)
+        [InlineData(null, null, true, 0, 1000)]
+        public void DefectPositionsAreMirroredOnTheBatchLength(int? from, int? to, bool all, int fromRev, int toRev)
         {
             BatchDefect defect = new BatchDefect { BatchMeters = 1000, PositionFromX = from, PositionToX = to, PositionAll = all };
             Assert.Equal(fromRev, defect.PositionFromXRev);

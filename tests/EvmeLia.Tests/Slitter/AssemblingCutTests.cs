@@ -101,6 +101,7 @@ namespace EvmeLia.Tests.Slitter
             cut.AddPositions(1, 390, 390, 2, true);
             AssemblingCutTemplate template = new AssemblingCutTemplate("T1", cut);
             Assert.Equal(0f, template.AvailableWidth);
+            Assert.False(template.CreateAssemblingCut().IsCompleted());
             Assert.Equal("SLI_0002", Assert.Throws<EntityException>(() => template.AddPositions(1, 10, false)).Message);
             template.RemovePosition(1);
             Assert.Equal(new byte[] { 1, 2 }, template.Positions.Select(p => p.Position).ToArray());

@@ -118,6 +118,7 @@ namespace EvmeLia.Tests.Timing
 
             Advise a = new Advise { Options = 101 }, b = new Advise { Options = 0x40 };
             Assert.Equal(new object[] { 3, true, false, true }, new object[] { a.Priority, a.IsConfirmRequired, a.IsEndGroup, a.IsLongestIdle });
+            Assert.Equal(101, new Advise(a).Options);
             AdviseGroup group = new AdviseGroup(b);
             group.AddAdvise(a);
             Assert.Equal(3, group.Priority);

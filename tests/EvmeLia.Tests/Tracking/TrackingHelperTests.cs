@@ -136,6 +136,8 @@ namespace EvmeLia.Tests.Tracking
             WorkcenterImage img = new WorkcenterImage { ImageInByte = ms.ToArray() };
             Assert.Equal(new Size(3, 2), img.WcImage.Size);
             Assert.Null(new WorkcenterImage().WcImage);
+            Bitmap set = new Bitmap(4, 4);
+            Assert.Same(set, new WorkcenterImage { WcImage = set }.WcImage);
         }
     }
 }

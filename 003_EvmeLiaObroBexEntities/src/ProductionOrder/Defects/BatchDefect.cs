@@ -66,7 +66,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.Defects
 
             get 
             {
-                if (PositionFromX.Value > 0)
+                if (PositionFromX > 0)
                     return new Nullable<decimal>(Math.Round(BatchMeters - PositionFromX.Value, 0));
                 else
                 {
@@ -81,9 +81,9 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.Defects
         {
             get
             {
-                if (PositionToX.Value > BatchMeters)
+                if (PositionToX > BatchMeters)
                     PositionToX = BatchMeters;
-                if (PositionToX.Value > 0)
+                if (PositionToX > 0)
                     return new Nullable<decimal>(Math.Round(BatchMeters - PositionToX.Value, 0));
                 else
                     return new Nullable<decimal>(0);

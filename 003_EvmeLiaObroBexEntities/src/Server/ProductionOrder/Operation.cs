@@ -341,7 +341,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
 
                     if (diameter > 0)
                     {
-                        density = (diameterReal - thickness) * thickness * 0.0248F;
+                        density = (diameter - thickness) * thickness * 0.0248F;
                     }
                     else
                         if (diameterReal > 0)
@@ -356,7 +356,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
                             else
                                 if (side1 > 0 && side2 > 0)
                                 {
-                                    density = side1 * thickness * 2 * (side2 * thickness * 2) * 0.0248F;
+                                    density = (side1 * thickness * 2 + side2 * thickness * 2) * 0.0248F;
                                 }
                     if (density > 0) return ScheduledQuantity / density;
                     else {
@@ -388,7 +388,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
 
                     if (diameter > 0)
                     {
-                        density = (diameterReal - thickness) * thickness * 0.0248F;
+                        density = (diameter - thickness) * thickness * 0.0248F;
                     }
                     else
                         if (diameterReal > 0)
@@ -403,7 +403,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
                             else
                                 if (side1 > 0 && side2 > 0)
                                 {
-                                    density = side1 * thickness * 2 * (side2 * thickness * 2) * 0.0248F;
+                                    density = (side1 * thickness * 2 + side2 * thickness * 2) * 0.0248F;
                                 }
 
                     if (density > 0) return RemainQuantity / density;

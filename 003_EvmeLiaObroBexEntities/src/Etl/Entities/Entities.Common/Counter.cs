@@ -363,7 +363,7 @@ namespace Evmelia.ObroBex.Entities.Counter
 				break;
 				
 				default:
-                    toReset = ProgrMaxValue < Convert.ToUInt32(string.IsNullOrEmpty(ProgrActualValue) ? "0" : ProgrActualValue);
+                    toReset = ProgrMaxValue <= Convert.ToUInt32(string.IsNullOrEmpty(ProgrActualValue) ? "0" : ProgrActualValue);
 				break;
 			}
 
@@ -397,7 +397,7 @@ namespace Evmelia.ObroBex.Entities.Counter
 			if (FormatStringProgr != string.Empty)
 				actualValue = actualValue.Replace(FormatStringProgr, nextProgrValue);
 
-            if (FixValue != string.Empty)
+            if (!string.IsNullOrEmpty(FixValue))
                 actualValue = actualValue.Replace(FormatStringFix, FixValue.Substring(0, FormatStringFix.Length));
 
             ActualValue = actualValue;
@@ -425,7 +425,7 @@ namespace Evmelia.ObroBex.Entities.Counter
             if (FormatStringProgr != string.Empty)
                 actualValue = actualValue.Replace(FormatStringProgr, nextProgrValue);
 
-            if (FixValue != string.Empty)
+            if (!string.IsNullOrEmpty(FixValue))
                 actualValue = actualValue.Replace(FormatStringFix, FixValue.Substring(0, FormatStringFix.Length));
 
             ActualValue = actualValue;
@@ -452,7 +452,7 @@ namespace Evmelia.ObroBex.Entities.Counter
                     break;
 
                 default:
-                    toReset = ProgrMaxValue < Convert.ToUInt32(string.IsNullOrEmpty(ProgrActualValue) ? "0" : ProgrActualValue);
+                    toReset = ProgrMaxValue <= Convert.ToUInt32(string.IsNullOrEmpty(ProgrActualValue) ? "0" : ProgrActualValue);
                     break;
             }
 

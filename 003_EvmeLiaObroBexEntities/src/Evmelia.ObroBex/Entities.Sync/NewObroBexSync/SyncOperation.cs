@@ -79,7 +79,7 @@ namespace Evmelia.ObroBex.Entities.Sync.NewObroBexSync
                     message += "ProductCode KO: OLD = " + oldOpr.ProductCode + " - NEW = " + this._opr.ProductCode + "\r\n";
                     result &= false;
                 }
-                if (oldOpr.Quantity != this._opr.Quantity)
+                if ((float)oldOpr.Quantity != this._opr.Quantity)
                 {
                     message += "Quantity KO: OLD = " + oldOpr.Quantity.ToString() + " - NEW = " + this._opr.Quantity.ToString() + "\r\n";
                     result &= false;

@@ -55,7 +55,7 @@ namespace Evmelia.ObroBex.Entities.Sync.NewObroBexSync
                     message += "ProductDescription KO: OLD = " + oldPo.ProductDescription + " - NEW = " + this._po.ProductDesc + "\r\n";
                     result &= false;
                 }
-                if (oldPo.Quantity != this._po.Quantity)
+                if ((float)oldPo.Quantity != this._po.Quantity)
                 {
                     message += "Quantity KO: OLD = " + oldPo.Quantity.ToString() + " - NEW = " + this._po.Quantity.ToString() + "\r\n";
                     result &= false;

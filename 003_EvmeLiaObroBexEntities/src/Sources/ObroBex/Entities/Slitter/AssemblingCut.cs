@@ -296,7 +296,7 @@ namespace Evmelia.ObroBex.Entities.Slitter
             
             foreach (AssemblingCutPosition pos in _positions)
             {
-                if (!pos.SecondaryCoil && pos.Po == string.Empty)
+                if (!pos.SecondaryCoil && string.IsNullOrEmpty(pos.Po))
                     return false;
             }
         

@@ -160,6 +160,7 @@ namespace Evmelia.ObroBex.Entities.Timing.Stoppage
             this.status = copy.status;
             this.insertCall = copy.insertCall;
             this.validateCall = copy.validateCall;
+            this._options = copy._options;
         }
 
     }

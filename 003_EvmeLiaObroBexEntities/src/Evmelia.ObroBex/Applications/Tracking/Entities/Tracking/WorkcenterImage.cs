@@ -70,7 +70,7 @@ namespace Evmelia.ObroBex.Entities.Tracking
                     return new Bitmap(ms);
                 }
                 else
-                    return null;
+                    return _image;
             }
             set { _image = value; }
         }

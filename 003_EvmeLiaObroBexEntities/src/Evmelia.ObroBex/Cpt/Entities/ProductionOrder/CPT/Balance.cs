@@ -49,7 +49,6 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
             set { _prodWeight = value; }
         }
 
-        [DataMember]
         public decimal ProducedWeightTon
         {
             get
@@ -99,7 +98,6 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
             set { _cnsWeight = value; }
         }
 
-        [DataMember]
         public decimal ConsumedWeightTon
         {
             get
@@ -146,7 +144,6 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
             set { _scrWeight = value; }
         }
 
-        [DataMember]
         public decimal ScrapWeightTon
         {
             get

@@ -535,6 +535,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PPL
             {
                 foreach (AbstractPPLRow<TFeatureCode> r in this.PPLRows)
                 {
+                    res = true;
                     if (r.OperationEntity.SaleOrders.Count > 0)
                     {
                         // Class
