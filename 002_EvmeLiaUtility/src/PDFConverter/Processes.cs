@@ -81,7 +81,7 @@ namespace PDFConverter
                     p.Start();
                 }
 
-                CreatePdf(file);
+                CreatePdf(pdfFile);
 
                 return pdfFile;
             }

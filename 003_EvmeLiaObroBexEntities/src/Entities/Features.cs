@@ -42,7 +42,7 @@ namespace Evmelia.ObroBex.Entities.Features {
         }
         public AbstractFeatures(AbstractFeatures<TFeatureCode> scr) {
             if (scr == null) return;
-            _group = new FeatureGroup(scr.Group);
+            _group = scr.Group == null ? null : new FeatureGroup(scr.Group);
             foreach (Feature<TFeatureCode> ftr in scr) {
                 this.Add(new Feature<TFeatureCode>(ftr));
             }

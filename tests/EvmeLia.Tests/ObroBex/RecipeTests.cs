@@ -10,7 +10,7 @@ namespace EvmeLia.Tests.ObroBex
         private static RecipeMapping<FeatureCode> Mapping(object thickness)
         {
             FeatureDefinition<FeatureCode> def = new FeatureDefinition<FeatureCode> { FeatureKey = FeatureCode.Thickness, Type = FeatureType.Numeric, Min = 1, Max = 3, IncludeMin = true, IncludeMax = true };
-            AbstractFeatures<FeatureCode> features = new AbstractFeatures<FeatureCode>(new FeatureGroup()) { new Feature<FeatureCode>(def, thickness) };
+            AbstractFeatures<FeatureCode> features = new AbstractFeatures<FeatureCode> { new Feature<FeatureCode>(def, thickness) };   // no group, as GetClearFeatures gives
             RecipeMapping<FeatureCode> mapping = new RecipeMapping<FeatureCode> { Name = "R1" };
             mapping.CreateFeatures(features);
             return mapping;

@@ -165,11 +165,15 @@ namespace EvmeLia.Tests.Quality
             Assert.True(strip.IsSampleValid(S(9.5, 11.5)));
             Assert.False(strip.IsSampleValid(S(12.5)));
 
-            CornerRadiousValidator corner = new CornerRadiousValidator { NominalValue = 10, TolleranceDown = 90, TolleranceUp = 110 };
-            Assert.True(corner.IsSampleValid(S(9.5, 10.5)));
-            Assert.False(corner.IsSampleValid(S(11.5)));
+            CornerRadiousValidator corner = new CornerRadiousValidator { NominalValue = 8, TolleranceDown = 80, TolleranceUp = 125 };   // limits 6.4 and 10
+            Assert.Equal(new[] { 2.8, 13.6 }, new[] { Math.Round(corner.MinimumValue, 3), Math.Round(corner.MaximumValue, 3) });
+            Assert.True(corner.IsSampleValid(S(6.5, 9.9), out bool[] cornerResults));
+            Assert.All(cornerResults, Assert.True);
+            Assert.False(corner.IsSampleValid(S(10.5)));
+            Assert.False(corner.ValueIsInTollerance(10.5));
+            Assert.True(corner.ValueIsInTollerance(9.9));
             corner.TolleranceDown = 0;                                  // no lower tolerance: nominal is the minimum
-            Assert.False(corner.IsSampleValid(S(9.5)));
+            Assert.False(corner.IsSampleValid(S(6.5)));
 
             AlwaysTrueValidator always = new AlwaysTrueValidator();
             Assert.True(always.IsSampleValid(S(123)));

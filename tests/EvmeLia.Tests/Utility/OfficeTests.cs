@@ -83,9 +83,9 @@ namespace EvmeLia.Tests.Utility
         }
 
         // U13
-        private string ConvertInTemp(string file)
+        private string ConvertOutsideTemp(string file)
         {
-            Environment.SetEnvironmentVariable("TEMP", _dir);
+            Environment.SetEnvironmentVariable("TEMP", Directory.CreateDirectory(Path.Combine(_dir, "temp")).FullName);   // the document stands outside TEMP
             Console.SetIn(new StringReader(""));
             // this machine has no printing system: without a CUPS server Mono's PrinterSettings throws while it asks CUPS
             typeof(System.Drawing.Printing.PrinterSettings).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix")
@@ -103,7 +103,7 @@ namespace EvmeLia.Tests.Utility
         {
             string doc = Grid("coil.doc", "Coil 4711 released", "Width 1250 mm");
 
-            string pdf = ConvertInTemp(doc);
+            string pdf = ConvertOutsideTemp(doc);
 
             Assert.Equal(Path.Combine(_dir, "coil.pdf"), pdf);
             Assert.Contains("Coil 4711 released", PdfText(pdf));
@@ -116,7 +116,7 @@ namespace EvmeLia.Tests.Utility
         {
             string xls = Grid("coils.xls", "Coil\t4711", "Width\t1250");
 
-            string pdf = ConvertInTemp(xls);
+            string pdf = ConvertOutsideTemp(xls);
 
             Assert.Equal(Path.Combine(_dir, "coils.pdf"), pdf);
             Assert.Contains("Coil 4711", PdfText(pdf));

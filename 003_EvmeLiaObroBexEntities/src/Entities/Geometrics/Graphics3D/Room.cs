@@ -76,8 +76,8 @@ namespace Evmelia.ObroBex.Entities.Geometrics.Graphics3D
         public override void MoveToPos(Position pos)
         {
             Transform3DGroup t3DGroup = new Transform3DGroup();
-            t3DGroup.Children.Add(new System.Windows.Media.Media3D.TranslateTransform3D(pos.PInit.X, pos.PInit.Y, pos.PInit.Z));
             t3DGroup.Children.Add(new System.Windows.Media.Media3D.ScaleTransform3D(pos.PSize.Dx, pos.PSize.Dy, pos.PSize.Dz));
+            t3DGroup.Children.Add(new System.Windows.Media.Media3D.TranslateTransform3D(pos.PInit.X, pos.PInit.Y, pos.PInit.Z));
             Transform = t3DGroup;
         }
 

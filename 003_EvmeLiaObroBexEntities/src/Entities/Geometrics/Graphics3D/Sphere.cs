@@ -43,6 +43,10 @@ namespace Evmelia.ObroBex.Entities.Geometrics.Graphics3D
 
         public override void MoveToPos(Position pos)
         {
+            Transform3DGroup t3DGroup = new Transform3DGroup();
+            t3DGroup.Children.Add(new System.Windows.Media.Media3D.ScaleTransform3D(pos.PSize.Dx / 2, pos.PSize.Dy / 2, pos.PSize.Dz / 2));
+            t3DGroup.Children.Add(new System.Windows.Media.Media3D.TranslateTransform3D(pos.PInit.X + pos.PSize.Dx / 2, pos.PInit.Y + pos.PSize.Dy / 2, pos.PInit.Z + pos.PSize.Dz / 2));
+            Transform = t3DGroup;
         }
 
         private Point3D GetPosition(double t, double y)

@@ -25,6 +25,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
             get
             {
+                SetLimits();
                 Double length = _up - _down;
                 return _down - length;
             }
@@ -34,6 +35,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
             get
             {
+                SetLimits();
                 Double length = _up - _down;
                 return _up + length;
             }
@@ -61,6 +63,32 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
                 }
             }
             return isValid;
+        }
+
+        public override bool IsSampleValid(SampleBase sample, out bool[] arrResult)
+        {
+            arrResult = new Boolean[5];
+            NumericSample sample2 = sample as NumericSample;
+            if (sample2 != null)
+            {
+                arrResult[0] = ValueIsInTollerance(sample2.Value1, NominalValue);
+                arrResult[1] = ValueIsInTollerance(sample2.Value2, NominalValue);
+                arrResult[2] = ValueIsInTollerance(sample2.Value3, NominalValue);
+                arrResult[3] = ValueIsInTollerance(sample2.Value4, NominalValue);
+                arrResult[4] = ValueIsInTollerance(sample2.Value5, NominalValue);
+            }
+            return IsSampleValid(sample);
+        }
+
+        public override bool ValueIsInTollerance(double value)
+        {
+            return ValueIsInTollerance(value, NominalValue);
+        }
+
+        private void SetLimits()
+        {
+            _down = this.TolleranceDown != 0 ? this.TolleranceDown * NominalValue / 100 : NominalValue;
+            _up = this.TolleranceUp != 0 ? this.TolleranceUp * NominalValue / 100 : NominalValue;
         }
 
         private Boolean ValueIsInTollerance(Double value, Double nominalValue)
