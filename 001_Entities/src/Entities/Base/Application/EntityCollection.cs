@@ -18,6 +18,7 @@ namespace Evmelia.TalriVan.Entities.Base.Application
     {
         private EntityCollection<T> _deleted = null;
         private string _filter = string.Empty;
+        private List<T> _unfiltered = null;
 
         #region Public
         /// <summary>
@@ -57,6 +58,8 @@ namespace Evmelia.TalriVan.Entities.Base.Application
                 PropertyDescriptor descriptor = TypeDescriptor.GetProperties(typeof(T))[s1];
 
                 List<T> ret = new List<T>(this);
+                if (_unfiltered == null)
+                    _unfiltered = ret;
                 this.Clear();
                 foreach (T obj in ret)
                     {
@@ -73,7 +76,13 @@ namespace Evmelia.TalriVan.Entities.Base.Application
         /// </summary>
         public void RemoveFilter()
         {
-            this.Clear();
+            _filter = string.Empty;
+            if (_unfiltered != null)
+            {
+                this.Clear();
+                AddRange(_unfiltered);
+                _unfiltered = null;
+            }
         }
         /// <summary>
         /// Add an item to collection
@@ -362,6 +371,7 @@ namespace Evmelia.TalriVan.Entities.Base.Application
         public void DistinctBy(string property, EntityCollection<T> ret)
         {
             Hashtable h = new Hashtable();
+            bool nullSeen = false;
             ret.Clear();
             foreach (T item in this)
             {
@@ -369,7 +379,15 @@ namespace Evmelia.TalriVan.Entities.Base.Application
 
                 object o = t.InvokeMember(property, System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public |
                     System.Reflection.BindingFlags.Instance, null, item, null);
-                if (!h.ContainsKey(o))
+                if (o == null)
+                {
+                    if (!nullSeen)
+                    {
+                        nullSeen = true;
+                        ret.Add(item);
+                    }
+                }
+                else if (!h.ContainsKey(o))
                 {
                     h.Add(o, o);
                     ret.Add(item);
