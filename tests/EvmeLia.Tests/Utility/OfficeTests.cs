@@ -52,7 +52,7 @@ namespace EvmeLia.Tests.Utility
             Assert.Equal(0, excel.ReadCell("B1", 2));
 
             Excel missing = new Excel();
-            missing.Open(Path.Combine(_dir, "missing.xls"), true, false);
+            Assert.ThrowsAny<IOException>(() => missing.Open(Path.Combine(_dir, "missing.xls"), true, false));
             Assert.Equal("", missing.ReadCell("A1"));
             Assert.Equal(0, missing.ReadCell("A1", 2));
         }

@@ -41,6 +41,7 @@ namespace EvmeLia.Utility.Net.Office
             {
                 string message = e.Message;
                 this.Close();
+                throw;
             }
         }
         #endregion
@@ -61,6 +62,7 @@ namespace EvmeLia.Utility.Net.Office
             catch (Exception e)
             {
                 string message = e.Message;
+                throw;
             }
         }
 
@@ -76,6 +78,7 @@ namespace EvmeLia.Utility.Net.Office
             catch (Exception e)
             {
                 string message = e.Message;
+                throw;
             }
         }
 
