@@ -37,6 +37,8 @@ namespace EvmeLia.Tests.Utility
             {
                 Assert.Equal(3.5, ConversionUtilities.StringToDouble("3,5"));
                 Assert.Equal(2.25m, ConversionUtilities.StringToDecimal(" 2.25 "));
+                Assert.Equal(1234.5, ConversionUtilities.StringToDouble("1,234.5"));
+                Assert.Equal(1234.5m, ConversionUtilities.StringToDecimal("1,234.5"));
                 Assert.Equal("1.5", ConversionUtilities.DecimalToString(1.5m));
             }
             finally { Thread.CurrentThread.CurrentCulture = old; }
@@ -45,7 +47,6 @@ namespace EvmeLia.Tests.Utility
         [Theory]
         [InlineData("")]
         [InlineData("abc")]
-        [InlineData("1,234.5")]  // the comma becomes a second decimal point
         public void Conversion_EmptyOrUnparsableText_IsZero(string text)
         {
             Assert.Equal(0, ConversionUtilities.StringToDouble(text));

@@ -15,7 +15,8 @@ namespace Evmelia.ObroBex.Net.Conversion
                     value = "0";
                 }
                 NumberFormatInfo provider = new NumberFormatInfo();
-                value = value.Trim().Replace(',', '.');
+                value = value.Trim();
+                value = value.IndexOf('.') < 0 ? value.Replace(',', '.') : value;
                 provider.NumberDecimalSeparator = ".";
                 provider.NumberGroupSeparator = ",";
                 decValue = Double.Parse(value, provider);
@@ -36,7 +37,8 @@ namespace Evmelia.ObroBex.Net.Conversion
                     value = "0";
                 }
                 NumberFormatInfo provider = new NumberFormatInfo();
-                value = value.Trim().Replace(',', '.');
+                value = value.Trim();
+                value = value.IndexOf('.') < 0 ? value.Replace(',', '.') : value;
                 provider.NumberDecimalSeparator = ".";
                 provider.NumberGroupSeparator = ",";
                 decValue = Decimal.Parse(value, provider);
