@@ -79,7 +79,7 @@ namespace Evmelia.ObroBex.Net.Logging
                 while (rdr.Read())
                 {
                     InfoLog info = new InfoLog((Guid)rdr["LOG_ID"], (DateTime)rdr["LOG_DATE"],
-                    (String)rdr["LOG_TYPE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], (String)rdr["LOG_MODULE"]);
+                    (String)rdr["LOG_TYPE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], rdr["LOG_MODULE"] as String);
                     infocol.Add(info);
                 }
             }
@@ -133,7 +133,7 @@ namespace Evmelia.ObroBex.Net.Logging
                 while (rdr.Read())
                 {
                     InfoLog info = new InfoLog((Guid)rdr["LOG_ID"], (DateTime)rdr["LOG_DATE"],
-                    (String)rdr["LOG_TYPE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], (String)rdr["LOG_MODULE"]);
+                    (String)rdr["LOG_TYPE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], rdr["LOG_MODULE"] as String);
                     infocol.Add(info);
                 }
             }
@@ -178,7 +178,7 @@ namespace Evmelia.ObroBex.Net.Logging
                 while (rdr.Read())
                 {
                     InfoLog info = new InfoLog((Guid)rdr["LOG_ID"], (DateTime)rdr["LOG_DATE"],
-                     (String)rdr["LOG_TYPE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], (String)rdr["LOG_MODULE"]);
+                     (String)rdr["LOG_TYPE"], (String)rdr["LOG_MACHINE"], (String)rdr["LOG_FUNCTION"], (String)rdr["LOG_MESSAGE"], (String)rdr["LOG_ENV"], rdr["LOG_MODULE"] as String);
                     infocol.Add(info);
                 }
             }
