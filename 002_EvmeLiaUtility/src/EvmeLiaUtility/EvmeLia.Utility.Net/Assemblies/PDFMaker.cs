@@ -83,7 +83,7 @@ namespace Evmelia.ObroBex.Net.PDFMaker
             doc.Close();
 
             Process p = Process.Start(path);
-            if (waitForClose)
+            if (waitForClose && p != null)
                 p.WaitForExit();
 
         }
