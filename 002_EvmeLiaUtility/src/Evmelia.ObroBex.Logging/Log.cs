@@ -111,6 +111,7 @@ namespace Evmelia.ObroBex.Logging
 
                 // establezco el valor para que si no conecta no quede muerto el modulo
                 custAppender.ReconnectOnError = true;
+                custAppender.ActivateOptions();
             }
         }
 
