@@ -28,8 +28,7 @@ namespace PDFConverter
             catch (System.Exception err)
             {
                 System.Console.WriteLine(err.Message + err.StackTrace);
-                System.Console.ReadLine();
-                return result;
+                throw;
 
             }
             finally
