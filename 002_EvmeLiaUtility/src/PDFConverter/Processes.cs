@@ -25,9 +25,12 @@ namespace PDFConverter
                     System.Globalization.CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
+                    Workbook wb = null;
+                    try
+                    {
                     // open the file
                     string filePath = Path.Combine(directory, file);
-                    Workbook wb = excel.Workbooks.Open(filePath, Type.Missing, Type.Missing,
+                    wb = excel.Workbooks.Open(filePath, Type.Missing, Type.Missing,
                                                        Type.Missing, Type.Missing, 
                                                        Type.Missing, Type.Missing, Type.Missing,
                                                        Type.Missing, Type.Missing, Type.Missing,
@@ -38,10 +41,18 @@ namespace PDFConverter
                     // Print the excel file using default printer        
                     wb.PrintOut(Type.Missing, Type.Missing, 1, false, Type.Missing, false, Type.Missing, Type.Missing);
 
-                    // quit excel
-                    excel.Quit();
-                   
-                    Thread.CurrentThread.CurrentCulture = oldCulture;
+                    }
+                    finally
+                    {
+                        if (wb != null)
+                        {
+                            wb.Close(false, Type.Missing, Type.Missing);
+                        }
+                        // quit excel
+                        excel.Quit();
+
+                        Thread.CurrentThread.CurrentCulture = oldCulture;
+                    }
                 }
                 else if (file.EndsWith("doc"))
                 {
@@ -55,6 +66,8 @@ namespace PDFConverter
 
                     object filePath = Path.Combine(directory, file);
                     Microsoft.Office.Interop.Word.Document doc = null;
+                    try
+                    {
                     doc = word.Documents.Open(ref filePath, ref oMissing,ref oMissing, ref oMissing,
                                                           ref oMissing, ref oMissing, ref oMissing, ref oMissing,
                                                           ref oMissing, ref oMissing, ref oMissing, ref oMissing,
@@ -67,8 +80,12 @@ namespace PDFConverter
                                  ref oMissing, ref copia, ref oMissing, ref oMissing, ref bmissing, ref oMissing,
                                  ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 
-                    word.Quit(ref oMissing, ref oMissing, ref oMissing);
-                    Thread.CurrentThread.CurrentCulture = oldCulture;
+                    }
+                    finally
+                    {
+                        word.Quit(ref oMissing, ref oMissing, ref oMissing);
+                        Thread.CurrentThread.CurrentCulture = oldCulture;
+                    }
                 }
                 else
                 {
@@ -78,7 +95,8 @@ namespace PDFConverter
                     p.StartInfo.WorkingDirectory = directory;
                     p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     p.StartInfo.CreateNoWindow = true;
-                    p.Start();
+                    if (p.Start())
+                        p.WaitForExit();
                 }
 
                 CreatePdf(pdfFile);
