@@ -178,13 +178,15 @@ namespace Evmelia.ObroBex.Entities.Base.Application
             foreach (string name in enumNames)
             {
                 System.Reflection.MemberInfo member = enumType.GetMember(name)[0];
-                DbTextAttribute attrDbText = (DbTextAttribute)member.GetCustomAttributes(typeof(DbTextAttribute), false)[0];
-                if (attrDbText.DbText == dbText)
+                object[] dbAttrs = member.GetCustomAttributes(typeof(DbTextAttribute), false);
+                object[] localAttrs = member.GetCustomAttributes(typeof(LocalTextAttribute), false);
+                bool hasAttrs = dbAttrs.Length > 0 && localAttrs.Length > 0;
+                string candidateDbText = hasAttrs ? ((DbTextAttribute)dbAttrs[0]).DbText : name;
+                if (candidateDbText == dbText)
                 {
                     ret = (T)Enum.Parse(typeof(T), name);
 
-                    LocalTextAttribute attrLocalText = (LocalTextAttribute)member.GetCustomAttributes(typeof(LocalTextAttribute), false)[0];
-                    localKey = attrLocalText.LocalKey;
+                    localKey = hasAttrs ? ((LocalTextAttribute)localAttrs[0]).LocalKey : name;
 
                     break;
                 }
