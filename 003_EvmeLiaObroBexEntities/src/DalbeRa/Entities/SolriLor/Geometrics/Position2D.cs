@@ -752,7 +752,8 @@ namespace Evmelia.ObroBex.Entities.Geometrics
 
 		public override int GetHashCode()
 		{
-			return this.Id.GetHashCode();
+			// Equals confronta per Id o per geometria: nessun campo comune garantisce hash coerenti.
+			return 0;
 		}
 		#endregion
 
