@@ -119,6 +119,7 @@ namespace Evmelia.ObroBex.Entities.Recipe
             this._features = new AbstractFeatures<TFeatureCode>(entity.Features);
             this._machine = entity.Machine;
             this._name = entity.Name;
+            this._description = entity.Description;
             this._workcenter = entity.Workcenter;
         }
         #endregion
