@@ -51,6 +51,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Template
 			this._type = copy.Type;		
 			this._displayIndex = copy.DisplayIndex;		
 			this._description = copy.Description;
+			this._lgn_code = copy.Lgn_code;
 			this._isSlave = copy.IsSlave;
 			this._dllRendering = copy._dllRendering;
 			this._paper = new Paper(copy.Paper.Id);
