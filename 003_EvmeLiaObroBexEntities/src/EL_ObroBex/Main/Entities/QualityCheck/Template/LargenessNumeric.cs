@@ -58,6 +58,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Template
 			this._maxDefValue = copy.MaxDefValue;
 			this._middleDefValue = copy.MiddleDefValue;
 			this._characteristicsDefValue = copy.CharacteristicsDefValue;
+			this._characteristics = copy.Characteristics;
 			this._validator = (BaseValidator)copy.Validator.CreateClone();
 
 			if (copy.SlaveLargeness != null && copy.SlaveLargeness.Id != Guid.Empty && !copy.IsSlave)
