@@ -149,6 +149,8 @@ namespace Evmelia.ObroBex.Entities.XR
         {
             Int32 retVal = 0;
             Int32 TempNumerMeasure = 0;
+            if (_samples == null)
+                return retVal;
             for (Int32 I = 0; I < _samples.Count; I++)
             {
                 Sample smp = _samples[I];
