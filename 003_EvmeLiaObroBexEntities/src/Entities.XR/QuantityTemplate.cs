@@ -198,6 +198,7 @@ namespace Evmelia.ObroBex.Entities.XR
         public string QuantityTemplateName
         {
             get { return _quantityTemplateName; }
+            private set { _quantityTemplateName = value; }
         }
 
         /// <summary>
