@@ -176,6 +176,8 @@ namespace Evmelia.ObroBex.Entities.XR
             get
             {
                 Int32 retVal = 0;
+                if (_measure == null)
+                    return retVal;
                 foreach (Measure mx in _measure)
                 {
                     if (mx.numericValue != null && mx.numericValue > 0.0m)
