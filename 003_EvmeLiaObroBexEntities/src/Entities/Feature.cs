@@ -148,8 +148,11 @@ namespace Evmelia.ObroBex.Entities.Features {
                     return ToDataValueNum(value, precision);
                 case FeatureType.YesNo:
                     Boolean res;
+                    Byte num;
                     if (Boolean.TryParse(Convert.ToString(value), out res))
                         return res;
+                    else if (Byte.TryParse(Convert.ToString(value), out num))
+                        return num != 0;
                     else
                         return false;
                 case FeatureType.Blob:
