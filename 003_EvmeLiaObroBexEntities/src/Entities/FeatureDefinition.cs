@@ -66,6 +66,7 @@ namespace Evmelia.ObroBex.Entities.Features {
             get {
                 return QuickTranslator.Translate(this._lngFeatureCode);
             }
+            private set { }
         }
         [DataMember]
         public string TagName {
@@ -258,6 +259,12 @@ namespace Evmelia.ObroBex.Entities.Features {
                     throw new EntityException("10500", "FeatureDefinition.Validate", "Invalid feature value", new String[] { _lngErrCode, _lngFeatureCode, "[" + _min.ToString() + " - " + _max.ToString() + "]" });
             }
             catch (InvalidCastException ) {
+                throw new EntityException("10500", "FeatureDefinition.Validate", "Invalid feature value", new String[] { _lngErrCode, _lngFeatureCode, "[" + _min.ToString() + " - " + _max.ToString() + "]" });
+            }
+            catch (FormatException ) {
+                throw new EntityException("10500", "FeatureDefinition.Validate", "Invalid feature value", new String[] { _lngErrCode, _lngFeatureCode, "[" + _min.ToString() + " - " + _max.ToString() + "]" });
+            }
+            catch (OverflowException ) {
                 throw new EntityException("10500", "FeatureDefinition.Validate", "Invalid feature value", new String[] { _lngErrCode, _lngFeatureCode, "[" + _min.ToString() + " - " + _max.ToString() + "]" });
             }
         }
