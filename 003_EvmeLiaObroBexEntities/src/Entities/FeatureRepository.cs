@@ -199,6 +199,8 @@ namespace Evmelia.ObroBex.Entities.Features {
             _allowNull = fr.AllowNull;
             _unMeas = fr.UnMeas;
             _enabled = fr.Enabled;
+            _tagName = fr.TagName;
+            _priority = fr.Priority;
         }
 
         public override BaseEntity CreateClone() {
