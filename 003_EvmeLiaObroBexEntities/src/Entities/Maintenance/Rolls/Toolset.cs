@@ -213,6 +213,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
         public Boolean IsProfile
         {
             get { return Id.ToUpper().Contains( 'X' ); }
+            private set { }
         }
 
         [DataMember]
@@ -251,6 +252,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
                 }
                 return _wcPosTollsetRolls;
             }
+            private set { }
         }
 
         [Element( Schema.MAINTENANCE, "RWP.RWP_RLL_WORKCENTER_POSITION" )]
@@ -261,12 +263,21 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             {
                 return _wcPosTollsetPos;
             }
+            private set
+            {
+                _wcPosTollsetPos = value;
+            }
         }
 
         [DataMember]
         public String LastSection
         {
-            get { return WcPosTollsetRolls.Last().Section; }
+            get
+            {
+                var last = WcPosTollsetRolls.LastOrDefault();
+                return last == null ? null : last.Section;
+            }
+            private set { }
         }
 
         public Toolset()
