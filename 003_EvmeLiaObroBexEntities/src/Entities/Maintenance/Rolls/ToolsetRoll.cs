@@ -149,6 +149,11 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             _realPosition = entity.RealPosition;
             _toolsetId = entity.ToolsetId;
             _grindStatus = entity.GrindStatus;
+            _speedTrim = entity.SpeedTrim;
+            _rollsOpening = entity.RollsOpening;
+            _toolsetIdInherit = entity.ToolsetIdInherit;
+            _totalGrind = entity.TotalGrind;
+            _originRoll = entity.OriginRoll;
         }
 
         public ToolsetRoll( Roll entity ) : base( entity )
