@@ -20,6 +20,7 @@ namespace Evmelia.ObroBex.Entities.Service {
         Timer             _timer;
         int?              _fixIntervalMin = DEFAULT_FIX_INTERVAL_MIN;
         DateTime?         _startDateTime;
+        DateTime?         _lastFiredDate;
 
         public ServiceTimerModes Mode {
             get { return _mode; }
@@ -53,7 +54,7 @@ namespace Evmelia.ObroBex.Entities.Service {
 
             if (_mode == ServiceTimerModes.DAILY) {
                 DateTime now = DateTime.Now;
-                if (now.Hour >= _startDateTime.Value.Hour && now.Minute >= _startDateTime.Value.Minute) {
+                if (now.Hour * 60 + now.Minute >= _startDateTime.Value.Hour * 60 + _startDateTime.Value.Minute) {
                     fired = true;
                 }
             }
@@ -75,9 +76,10 @@ namespace Evmelia.ObroBex.Entities.Service {
                     return;
                 }
 
-                if (IsFired()) {
+                if (IsFired() && _lastFiredDate != DateTime.Today) {
 
                     _callback(_param);
+                    _lastFiredDate = DateTime.Today;
                     _armed = false;
                 }
 
