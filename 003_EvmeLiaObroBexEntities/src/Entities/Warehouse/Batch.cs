@@ -196,8 +196,9 @@ namespace Evmelia.ObroBex.Entities.Warehouse
         }
 
         public Batch(Batch other)
-            : this(other._batchWrapped)
+            : this((BatchField)other)
         {
+            _batchWrapped = other._batchWrapped;
             _docDate = other.DocDate;
             _docNum = other.DocNum;
             _docType = other.DocType;
