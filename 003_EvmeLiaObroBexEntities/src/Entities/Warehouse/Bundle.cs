@@ -71,6 +71,8 @@ namespace Evmelia.ObroBex.Entities.Warehouse
             this._pieces = other.Pieces;
             this._insDate = other.InsDate;
             this._statusDate = other.StatusDate;
+            this._timeStamp = other.TimeStamp != null ? (byte[])other.TimeStamp.Clone() : null;
+            this._po = other.Po;
 
             if (other.Format != null)
             {
