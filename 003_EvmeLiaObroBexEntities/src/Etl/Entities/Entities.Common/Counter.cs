@@ -422,6 +422,9 @@ namespace Evmelia.ObroBex.Entities.Counter
             if (FormatStringDay != string.Empty)
                 actualValue = actualValue.Replace(FormatStringDay, DayNowValueDate(now));
 
+            if (FormatStringOrdinalDay != string.Empty)
+                actualValue = actualValue.Replace(FormatStringOrdinalDay, OrdinalDayNowValueDate(now));
+
             if (FormatStringProgr != string.Empty)
                 actualValue = actualValue.Replace(FormatStringProgr, nextProgrValue);
 
@@ -444,7 +447,7 @@ namespace Evmelia.ObroBex.Entities.Counter
                     break;
 
                 case ResetEvent.Day:
-                    toReset = (DayNowValueDate(now) != DayActualValue);
+                    toReset = (DayNowValueDate(now) != DayActualValue || OrdinalDayNowValueDate(now) != OrdinalDayActualValue);
                     break;
 
                 case ResetEvent.Year:
@@ -478,6 +481,19 @@ namespace Evmelia.ObroBex.Entities.Counter
             {
                 nowValue = now.Day.ToString().PadLeft(FormatStringDay.Length, '0');
                 nowValue = nowValue.Substring(nowValue.Length - FormatStringDay.Length);
+            }
+
+            return nowValue;
+        }
+
+        private String OrdinalDayNowValueDate(DateTime now)
+        {
+            string nowValue = string.Empty;
+
+            if (FormatStringOrdinalDay != string.Empty)
+            {
+                nowValue = now.DayOfYear.ToString().PadLeft(FormatStringOrdinalDay.Length, '0');
+                nowValue = nowValue.Substring(nowValue.Length - FormatStringOrdinalDay.Length);
             }
 
             return nowValue;
