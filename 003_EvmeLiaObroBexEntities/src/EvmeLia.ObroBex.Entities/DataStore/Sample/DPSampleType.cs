@@ -72,7 +72,7 @@ namespace Evmelia.ObroBex.Entities.DataStore.Sample
             stampa += "Entity = " + this.Entity + "|";
             stampa += "Workcenter = " + this.Workcenter + "|";
             stampa += "Machine = " + this.Machine + "|";
-            stampa += "Type = " + (this.Type != null ? this.EntityType.LocalText : string.Empty) + "|";
+            stampa += "Type = " + (this.Type != null ? this.Type.LocalText : string.Empty) + "|";
             stampa += "Name = " + this.Name;
 
             stampa += ">";
