@@ -142,7 +142,12 @@ namespace Evmelia.ObroBex.Entities.Application
                 }
                 // Imposta il formato del numero
                 System.Globalization.NumberFormatInfo nfi = new System.Globalization.NumberFormatInfo();
-                value = value.Trim().Replace(',', '.');
+                value = value.Trim();
+                int lastSep = Math.Max(value.LastIndexOf('.'), value.LastIndexOf(','));
+                if (lastSep >= 0)
+                {
+                    value = value.Substring(0, lastSep).Replace(".", "").Replace(",", "") + "." + value.Substring(lastSep + 1);
+                }
                 nfi.NumberDecimalSeparator = ".";
                 nfi.NumberGroupSeparator = ",";
                 retVal = double.Parse(value, nfi);
