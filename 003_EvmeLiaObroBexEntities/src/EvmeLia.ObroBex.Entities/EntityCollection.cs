@@ -16,6 +16,7 @@ namespace Evmelia.ObroBex.Entities {
 
 		private EntityCollection<T> _deleted = null;
 		private string _filter = string.Empty;
+		private List<T> _unfiltered = null;
 		private bool _freezing = false;
 
 		public FormatProc Formatter {
@@ -41,7 +42,8 @@ namespace Evmelia.ObroBex.Entities {
 				string value = _filter.Substring( index + 1, _filter.Length - index - 1 );
 
 				PropertyDescriptor pdesc = TypeDescriptor.GetProperties( typeof( T ) )[field];
-				List<T> list = new List<T>( this );
+				List<T> list = _unfiltered ?? new List<T>( this );
+				_unfiltered = list;
 				this.Clear();
 				foreach( T item in list ) {
 					object val = pdesc.GetValue( item );
@@ -52,7 +54,14 @@ namespace Evmelia.ObroBex.Entities {
 		}
 
 		public void RemoveFilter() {
+			if( _unfiltered == null )
+				return;
+			List<T> list = _unfiltered;
+			_unfiltered = null;
+			_filter = string.Empty;
 			this.Clear();
+			foreach( T item in list )
+				this.Add( item );
 		}
 
 		public new void Add( T item ) {
@@ -276,6 +285,7 @@ namespace Evmelia.ObroBex.Entities {
 		public void DistinctBy( string property, EntityCollection<T> ret ) {
 			// Get a list of all the values
 			Hashtable unique = new Hashtable();
+			object nullKey = new object();
 			ret.Clear();
 
 			foreach( T item in this ) {
@@ -284,6 +294,8 @@ namespace Evmelia.ObroBex.Entities {
 					System.Reflection.BindingFlags.GetProperty |
 					System.Reflection.BindingFlags.Instance |
 					System.Reflection.BindingFlags.Public, null, item, null );
+				if( val == null )
+					val = nullKey;
 				if( !unique.ContainsKey( val ) ) {
 					unique.Add( val, val );
 					ret.Add( item );
