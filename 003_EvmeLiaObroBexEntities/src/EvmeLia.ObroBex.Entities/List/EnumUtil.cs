@@ -17,7 +17,7 @@ namespace Evmelia.ObroBex.Entities.List {
                 foreach (string val in enumsString) {
                     KeyValuePair<string, int> kvp=new KeyValuePair<string, int>(tp(val), (int)Enum.Parse(enumType, val));
 
-                    if (!exceptionDictionary.ContainsKey(kvp.Key)) {
+                    if (!exceptionDictionary.ContainsKey(val)) {
                         returnList.Add(kvp);
                     }
                 }
