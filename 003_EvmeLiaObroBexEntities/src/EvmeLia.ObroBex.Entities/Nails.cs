@@ -361,31 +361,31 @@ namespace Evmelia.ObroBex.Entities {
 		// # Public static methods
 		// ---------------------------------------------------------------------------------
 		public static bool IsCuttingOprType( string oprType ) {
-			return oprType.ToUpper() == CUTTING_OPERATION_TYPE;
+			return oprType.ToUpperInvariant() == CUTTING_OPERATION_TYPE;
 		}
 		public static bool IsSkinpassOprType( string oprType ) {
-			return oprType.ToUpper() == SKINPASS_OPERATION_TYPE;
+			return oprType.ToUpperInvariant() == SKINPASS_OPERATION_TYPE;
 		}
 		public static bool IsPicklingOprType( string oprType ) {
-			return oprType.ToUpper() == PICKLING_OPERATION_TYPE;
+			return oprType.ToUpperInvariant() == PICKLING_OPERATION_TYPE;
 		}
 		public static bool IsColRollingMillOprType( string oprType ) {
-			return oprType.ToUpper() == COLD_ROLLING_MILL_OPERATION_TYPE;
+			return oprType.ToUpperInvariant() == COLD_ROLLING_MILL_OPERATION_TYPE;
 		}
 		public static bool IsAnnealingOprType( string oprType ) {
-			return oprType.ToUpper() == ANNEALING_OPERATION_TYPE;
+			return oprType.ToUpperInvariant() == ANNEALING_OPERATION_TYPE;
 		}
 		public static bool IsAnnealingTubeOprType( string oprType ) {
-			return oprType.ToUpper() == ANNEALING_OPERATION_TYPE;
+			return oprType.ToUpperInvariant() == ANNEALING_OPERATION_TYPE;
 		}
 		public static bool IsSlittingOprType( string oprType ) {
-			return oprType.ToUpper() == SLITTING_OPERATION_TYPE || oprType.ToUpper() == SLITTING_OPERATION_TYPE_T;
+			return oprType.ToUpperInvariant() == SLITTING_OPERATION_TYPE || oprType.ToUpperInvariant() == SLITTING_OPERATION_TYPE_T;
 		}
 		public static bool IsMillingOprType( string oprType ) {
-			return oprType.ToUpper() == MILLING_OPERATION_TYPE || oprType.ToUpper() == MILLING_OPERATION_TYPE_T || oprType.ToUpper() == MILLING_OPERATION_DALSARIO;
+			return oprType.ToUpperInvariant() == MILLING_OPERATION_TYPE || oprType.ToUpperInvariant() == MILLING_OPERATION_TYPE_T || oprType.ToUpperInvariant() == MILLING_OPERATION_DALSARIO;
 		}
 		public static bool IsDrawingOprType( string oprType ) {
-			return oprType.ToUpper() == DRAWING_OPERATION_TYPE || oprType.ToUpper() == DRAWING_OPERATION_TYPE_T;
+			return oprType.ToUpperInvariant() == DRAWING_OPERATION_TYPE || oprType.ToUpperInvariant() == DRAWING_OPERATION_TYPE_T;
 		}
 
 		/// <summary>
