@@ -75,7 +75,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.Balance
         {
             get {
                 if (NumberOfBundle > 0)
-                    return Math.Round(Convert.ToDouble(Totaltime / 1024 / NumberOfBundle), 2);
+                    return Math.Round(Convert.ToDouble(Totaltime) / 1024 / NumberOfBundle, 2);
                 else
                     return 0;
             }
