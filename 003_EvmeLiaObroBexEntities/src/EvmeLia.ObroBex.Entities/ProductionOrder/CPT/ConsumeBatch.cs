@@ -96,7 +96,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
             _program       = other.Program;
             _programRow    = other.ProgramRow;
 
-            _batch         = (BatchField)other.Batch.CreateClone();
+            _batch         = other.Batch != null ? (BatchField)other.Batch.CreateClone() : null;
         }
         #endregion
 
@@ -883,6 +883,8 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
 
         public override bool Compare(BaseEntity match)
         {
+            ConsumedSerializable otherSerializable = match as ConsumedSerializable;
+            if (otherSerializable != null) return _consumeId == otherSerializable.ConsumeId;
             ConsumeBatch toCompare = ((ConsumeBatch)match);
             return _consumeId == toCompare.ConsumeId;
         }
