@@ -83,6 +83,10 @@ namespace Evmelia.ObroBex.Entities.Service
                     name = configuration.Attributes["key"].Value;
                     type = configuration.Attributes["value"].Value;
                 }
+                else
+                {
+                    continue;
+                }
 
                 currentPluginConfiguration = new ServicePluginConfig(name, type, configuration);
                 retValue.Add(currentPluginConfiguration);
