@@ -43,6 +43,8 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Shipment
             get
             {
                 _numberRowsNotInProcess = 0;
+                if (this.ShipRows == null)
+                    return _numberRowsNotInProcess;
                 foreach (ShipOrderRow  sor in this.ShipRows)
                 {
                     if (sor.Status == RowStatus.Waiting || sor.Status == RowStatus.Suspended)
