@@ -45,6 +45,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Shipment
             {
                 _isComplete = false;
                 decimal w = 0;
+                if (this.ShipPicking != null)
                 foreach (ShipRowPicking srp in this.ShipPicking)
                 {
                     if (srp.Status == SoPickingStatus.Confirmed)
