@@ -223,7 +223,7 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
             Type type = typeof(UoM);
             FieldInfo[] memberInfos = type.GetFields();
 
-            var query = memberInfos.Where(i => ((UoMAttribute[])(i.GetCustomAttributes(typeof(UoMAttribute), false))).Any(x => x.Dimension == dim));
+            var query = memberInfos.Where(i => ((UoMAttribute[])(i.GetCustomAttributes(typeof(UoMAttribute), false))).Any(x => x.Dimension == dim && (!umsys.HasValue || x.Umsystem == umsys.Value)));
             ArrayList valList = new ArrayList();
             foreach (var itms in query)
             {
