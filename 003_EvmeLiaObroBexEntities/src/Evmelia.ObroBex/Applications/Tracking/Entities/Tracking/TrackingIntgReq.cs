@@ -43,10 +43,12 @@ namespace Evmelia.ObroBex.Entities.Tracking
             this._reqCmd = copy.ReqCmd;
             this._reqRef = copy.ReqRef;
             this._reqId = copy.ReqId;
+            this._reqDate = copy.ReqDate;
             this._resCmd = copy.ResCmd;
             this._resId = copy.ResId;
             this._resStatus = copy.ResStatus;
             this._resRef = copy.ResRef;
+            this._resDate = copy.ResDate;
         }
         /// <summary>
         /// Deep clone
