@@ -89,7 +89,7 @@ namespace Evmelia.ObroBex.Entities.Tracking.ApplicationEnums
         public TrackingErrorEnum(string dbText)
         {
             _dbText = dbText;
-            _value = DbToTrkError(dbText).Value;
+            _value = DbToTrkError(dbText) ?? TrackingError.Undef;
         }
 
         public TrackingErrorEnum(int rawVal)
