@@ -631,7 +631,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PPL
         /// </returns>
         public override int GetHashCode()
         {
-            return this.Program.GetHashCode();
+            return this.Program == null ? 0 : this.Program.GetHashCode();
         }
     }
 }
