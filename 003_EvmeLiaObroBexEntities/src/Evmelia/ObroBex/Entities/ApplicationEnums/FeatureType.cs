@@ -5,11 +5,11 @@ namespace Evmelia.ObroBex.Entities.ApplicationEnums
     [DataContract(Namespace = "http://schemas.evmelia.it/FeatureType/")]
     public enum FeatureType
     {
-        YesNo,
-        Numeric,
-        Char,
-        Date_Time,
-        DoubleValue,
-        Blob
+        [EnumMember] YesNo,
+        [EnumMember] Numeric,
+        [EnumMember] Char,
+        [EnumMember] Date_Time,
+        [EnumMember] DoubleValue,
+        [EnumMember] Blob
     }
 }
