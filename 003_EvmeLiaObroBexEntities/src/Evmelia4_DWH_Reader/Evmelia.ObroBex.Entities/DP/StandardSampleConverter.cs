@@ -195,8 +195,8 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
                     if (double.IsNaN(crp.LengthOutUpToll))
                         crp.LengthOutUpToll = 0;
                     crp.LengthOutUpToll += OutOfLimit(crp.Nominal + tollUp, i, true, crp.Samples);
-                    MeasOutOfLimit(crp.Nominal + tollUp, i, false, crp.Samples, ref ou, ref du);
-                    MeasOutOfLimit(crp.Nominal + tollUp, crp.Nominal - tollDown, i, crp.Samples, ref oui, ref dui);
+                    MeasOutOfLimit(crp.Nominal + tollUp, i, true, crp.Samples, ref ou, ref du);
+                    MeasOutOfLimit(crp.Nominal - tollDown, crp.Nominal + tollUp, i, crp.Samples, ref oui, ref dui);
                 }
 
                 _deviationsList.Add(crp.Samples[i, ARRAY_M]);
@@ -204,6 +204,9 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
             }//for
 
             crp.Average = (double)sum / crp.Samples.GetLength(0);
+            crp.AverageOutDownToll = dl / ol;
+            crp.AverageOutUpToll = du / ou;
+            crp.AverageInToll = dui / oui;
             crp.Length = crp.Samples[crp.Samples.GetLength(0) - 1, ARRAY_X];
             crp.LengthInToll = crp.Length - crp.LengthOutDownToll - crp.LengthOutUpToll;
             crp.StandardDeviation = ElMath.ElMath.DevStd(_deviationsList);

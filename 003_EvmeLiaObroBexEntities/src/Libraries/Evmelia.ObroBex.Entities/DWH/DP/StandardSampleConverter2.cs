@@ -223,10 +223,10 @@ namespace Evmelia.ObroBex.Entities.DWH.DP
                     crp.LengthOutUpToll += OutOfLimit(crp.Nominal + tollUp, i, true, crp.Samples);
 
                     // conta pezzi/spessori fuori toll
-                    MeasOutOfLimit(crp.Nominal + tollUp, i, false, crp.Samples, ref piecesOutUpToll, ref sumOutUpToll);
+                    MeasOutOfLimit(crp.Nominal + tollUp, i, true, crp.Samples, ref piecesOutUpToll, ref sumOutUpToll);
 
                     // conta pezzi in toll
-                    MeasOutOfLimit(crp.Nominal + tollUp, crp.Nominal - tollDown, i, crp.Samples, ref piecesInToll, ref sumInToll);
+                    MeasOutOfLimit(crp.Nominal - tollDown, crp.Nominal + tollUp, i, crp.Samples, ref piecesInToll, ref sumInToll);
                 }
 
                 values.Add(crp.Samples[i, 1]);
@@ -234,6 +234,9 @@ namespace Evmelia.ObroBex.Entities.DWH.DP
 
             // calcolo media
             if (crp.UM == UnitOfMeasure.MetersPerMinutes) crp.Average = sum / avgSpeed; else crp.Average = sum / crp.Samples.GetLength(0);
+            crp.AverageOutDownToll = sumOutDownToll / piecesOutDownToll;
+            crp.AverageOutUpToll = sumOutUpToll / piecesOutUpToll;
+            crp.AverageInToll = sumInToll / piecesInToll;
 
             // calcolo lunghezza
             crp.Length = crp.Samples[crp.Samples.GetLength(0) - 1, 0];
