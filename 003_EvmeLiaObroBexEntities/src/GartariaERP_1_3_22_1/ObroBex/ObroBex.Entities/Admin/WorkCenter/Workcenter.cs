@@ -54,7 +54,7 @@ namespace Evmelia.ObroBex.Entities.Admin.WorkCenter
         public virtual EntityCollection<OperationType> OprTypes
         {
             get { return _oprTypes; }
-            set { _oprTypes = value; }
+            set { _oprTypes = value; _plnTypes = null; }
         }
 
         public bool HasOprType(string oprTypeName)
@@ -137,6 +137,7 @@ namespace Evmelia.ObroBex.Entities.Admin.WorkCenter
             _type = copy.Type;
             _trackingTable = copy.TrackingTable;
             _stoppageType = copy.StoppageType;
+            _oprTypes = copy.OprTypes;
         }
         public virtual Workcenter Clone()
         {
