@@ -111,7 +111,9 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             _grindThickValue = entity.GrindThickValue;
             _grindTotalThickValue = entity.GrindTotalThickValue;
             _note = entity.Note;
+            _type = entity.Type;
             _toolsetId = entity.ToolsetId;
+            _toolsetRoll = entity.ToolsetRoll != null ? new ToolsetRoll(entity.ToolsetRoll) : null;
             _roll = new Roll(entity.Roll);
         }
 
