@@ -487,6 +487,12 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             this._startingDegreeDiameter = entity.StartingDegreeDiameter;
             this._degree = entity.Degree;
             this._holeDiameter = entity.HoleDiameter;
+            this._idSerie = entity._idSerie;
+            this._minimumDiameter = entity._minimumDiameter;
+            this._eccentricity = entity._eccentricity;
+            this._externalCode = entity._externalCode;
+            this._tonProdLimit = entity._tonProdLimit;
+            this._tonProdReal = entity._tonProdReal;
             if (entity.ChildRolls != null)
             {
                 _childRolls = new EntityCollection<Roll>(entity.ChildRolls);
