@@ -77,7 +77,8 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
         public WorkcenterPositionTRolls(WorkcenterPositionTRolls wcPos)
             : base(wcPos)
         {
-            
+            ToolSet = wcPos.ToolSet;
+            Rolls = wcPos.Rolls;
         }
 
         public WorkcenterPositionTRolls(WorkcenterPosition wcPos, Toolset toolSet)
@@ -107,7 +108,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
         {
             EntityCollection<ToolsetRoll> rolls = new EntityCollection<ToolsetRoll>();
 
-            foreach (ToolsetRoll roll in this.Rolls)
+            foreach (ToolsetRoll roll in this.Rolls ?? new EntityCollection<ToolsetRoll>())
             {
                 if (roll.Type.Value == RollType.Blade)
                 {
@@ -157,15 +158,15 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
 
             if (Type.Value == WorkcenterPositionType.Cluster && GearRatio > 0)
             {
-                ToolsetRoll upperCerchio = this.GetRoll(thickness, "S", "C");
+                ToolsetRoll upperCerchio = this.FindRoll(thickness, "S", "C");
                 if(upperCerchio == null || upperCerchio.Type.Value == RollType.Blade)
-                    upperCerchio = this.GetRoll(thickness, "S", "D");
+                    upperCerchio = this.FindRoll(thickness, "S", "D");
 
                 if (upperCerchio != null)
                 {
-                    ToolsetRoll lowerCerchio = this.GetRoll(thickness, "I", "C");
+                    ToolsetRoll lowerCerchio = this.FindRoll(thickness, "I", "C");
                     if (lowerCerchio == null || lowerCerchio.Type.Value == RollType.Blade)
-                        lowerCerchio = this.GetRoll(thickness, "I", "D");
+                        lowerCerchio = this.FindRoll(thickness, "I", "D");
 
                     if (lowerCerchio != null)
                     {
@@ -176,6 +177,18 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             }
 
             return rollsInGearRatio;
+        }
+
+        private ToolsetRoll FindRoll(decimal? thickness, string verticalPosition, string horizontalPosition)
+        {
+            try
+            {
+                return this.GetRoll(thickness, verticalPosition, horizontalPosition);
+            }
+            catch (MissingRollException)
+            {
+                return null;
+            }
         }
 
         /// <summary>
