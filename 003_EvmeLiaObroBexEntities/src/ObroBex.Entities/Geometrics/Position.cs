@@ -1065,7 +1065,8 @@ namespace Evmelia.ObroBex.Entities.Geometrics
 
         public override int GetHashCode()
         {
-            return this.Id.GetHashCode();
+            // Equals può confrontare per Id oppure per geometria, quindi l'hash deve essere costante
+            return 0;
         }
     }
 }
