@@ -100,6 +100,15 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
 			_thickness = new Decimal(0);
 			_holeDiameter = new Decimal(0);
 			_stock = 0;
+			_rollId = entity.RollId;
+			_toolset = entity.Toolset;
+			_workcenter = entity.Workcenter;
+			_series = entity.Series;
+			_section = entity.Section;
+			_location = entity.Location;
+			_verticalPosition = entity.VerticalPosition;
+			_horizontalPosition = entity.HorizontalPosition;
+			_externalDiameter = entity.ExternalDiameter;
 			_startingDegreeDiameter = entity.StartingDegreeDiameter;
 			_degree = entity.Degree;
 			_thickness = entity.Thickness;
