@@ -252,6 +252,7 @@ namespace Evmelia.ObroBex.Entities.Users
             this._mail = copy.mail;
             this._tel = copy.tel;
             this._elSysMess = copy.elSysMess;
+            this._groupType = copy.GroupType;
 
             this._permission = new EntityCollection<GroupPermission>();
             if (copy.Permissions != null)
