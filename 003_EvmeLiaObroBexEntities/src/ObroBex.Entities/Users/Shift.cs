@@ -190,7 +190,7 @@ namespace Evmelia.ObroBex.Entities.Users
 
         public short MinuteStartBreak
         {
-            get { return Convert.ToInt16(StartBreak.Substring(3, 2)); }
+            get { return (StartBreak != string.Empty && StartBreak.Length == 5) ? Convert.ToInt16(StartBreak.Substring(3, 2)) : (short)0; }
         }
 
         public string EndBreak
@@ -201,12 +201,12 @@ namespace Evmelia.ObroBex.Entities.Users
 
         public short HourEndBreak
         {
-            get { return Convert.ToInt16(EndBreak.Substring(0, 2)); }
+            get { return (EndBreak != string.Empty && EndBreak.Length == 5) ? Convert.ToInt16(EndBreak.Substring(0, 2)) : (short)0; }
         }
 
         public short MinuteEndBreak
         {
-            get { return Convert.ToInt16(EndBreak.Substring(3, 2)); }
+            get { return (EndBreak != string.Empty && EndBreak.Length == 5) ? Convert.ToInt16(EndBreak.Substring(3, 2)) : (short)0; }
         }
 
         public string BreakInString
@@ -292,6 +292,9 @@ namespace Evmelia.ObroBex.Entities.Users
             this._endBreak = copy.EndBreak;
             this._enabled = copy.Enable;
             this._coloreInt = copy.ColoreInInt;
+            this.WorkcenterArea = copy.WorkcenterArea;
+            this._hourStart = copy._hourStart;
+            this._minuteStart = copy._minuteStart;
         }
 
         public Shift() : this(Guid.Empty, 0, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, string.Empty) { }
