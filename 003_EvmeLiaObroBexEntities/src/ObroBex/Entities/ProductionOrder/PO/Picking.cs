@@ -121,6 +121,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
             _quantity = item.Quantity;
             _quantityUM = item.QuantityUM;
             _location = item.Location;
+            _machine = item.Machine;
             
             if (item.Features != null)
                 _features = new AbstractFeatures<TFeatureCode>(item.Features);
