@@ -35,7 +35,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck
             _date = copy.Date;
             _row_id = copy.Row_id;
             _sampleType = copy.SampleType;
-            _largeness = copy.Largeness.Clone();
+            _largeness = copy.Largeness != null ? copy.Largeness.Clone() : null;
             _sampleConfirmation = new SampleConfirmation(copy.Row_id);
         }
 
