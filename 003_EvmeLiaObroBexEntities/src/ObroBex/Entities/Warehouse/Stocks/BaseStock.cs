@@ -76,13 +76,17 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Stocks
             this._stockVal = other.StockVal;
             this._stockUM = other.StockUM;
 
+            this._details.Clear();
             if (other.Detail!=null)
             {
                 this._detail = new StockDetail(other.Detail);
             }
             foreach (StockDetail sd in other.Details)
             {
-                this._details.Add(new StockDetail(sd));
+                if (sd == other.Detail)
+                    this._details.Add(this._detail);
+                else
+                    this._details.Add(new StockDetail(sd));
             }
 
             if (other.Image != null)
