@@ -124,7 +124,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Stocks
         {
             get
             {
-                return _stockEngaged.Value;
+                return _stockEngaged.GetValueOrDefault();
             }
         }
 
