@@ -93,7 +93,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Template
                     string[] s = this.Description.Split(DESCRIPTION_SPLIT);
                     if (s.Length >= 2)
                     {
-                        progr = Convert.ToUInt16(s.Length - 1);
+                        progr = Convert.ToUInt16(s[s.Length - 1]);
                     }
                 }
                 return progr;
