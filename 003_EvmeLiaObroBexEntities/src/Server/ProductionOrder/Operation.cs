@@ -179,7 +179,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
                     Opr = value;
                 else
                 {
-                    string[] strArr = Opr.Split(new char[] { '-' });
+                    string[] strArr = (Opr ?? string.Empty).Split(new char[] { '-' });
                     strArr[0] = value;
                     ComposeOpr(strArr);
                 }
@@ -202,7 +202,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PO
             {
                 if (value > 0)
                 {
-                    string[] strArr = _opr.Split(new char[] { '-' });
+                    string[] strArr = (_opr ?? string.Empty).Split(new char[] { '-' });
                     if (strArr.Length > 1)
                     {
                         strArr[1] = string.Format("{0:00}", value);
