@@ -117,42 +117,42 @@ namespace Evmelia.ObroBex.Entities.Users
         [EnumMember]Qua_Doc_Distribut = 402040,
         [EnumMember]Qua_Doc_View = 402050,
 
-        Qua_Document_2 = 4021,//áreas funcionais de documentos 2
+        [EnumMember]Qua_Document_2 = 4021,//áreas funcionais de documentos 2
         [EnumMember]Qua_Doc2_Manage = 402110,
         [EnumMember]Qua_Doc2_WaitPublish = 402120,
         [EnumMember]Qua_Doc2_Publish = 402130,
         [EnumMember]Qua_Doc2_Distribut = 402140,
         [EnumMember]Qua_Doc2_View = 402150,
 
-        Qua_Document_3 = 4022,//áreas funcionais de documentos 3
+        [EnumMember]Qua_Document_3 = 4022,//áreas funcionais de documentos 3
         [EnumMember]Qua_Doc3_Manage = 402210,
         [EnumMember]Qua_Doc3_WaitPublish = 402220,
         [EnumMember]Qua_Doc3_Publish = 402230,
         [EnumMember]Qua_Doc3_Distribut = 402240,
         [EnumMember]Qua_Doc3_View = 402250,
 
-        Qua_Document_4 = 4023,//áreas funcionais de documentos 4
+        [EnumMember]Qua_Document_4 = 4023,//áreas funcionais de documentos 4
         [EnumMember]Qua_Doc4_Manage = 402310,
         [EnumMember]Qua_Doc4_WaitPublish = 402320,
         [EnumMember]Qua_Doc4_Publish = 402330,
         [EnumMember]Qua_Doc4_Distribut = 402340,
         [EnumMember]Qua_Doc4_View = 402350,
 
-        Qua_Document_5 = 4024,//áreas funcionais de documentos 5
+        [EnumMember]Qua_Document_5 = 4024,//áreas funcionais de documentos 5
         [EnumMember]Qua_Doc5_Manage = 402410,
         [EnumMember]Qua_Doc5_WaitPublish = 402420,
         [EnumMember]Qua_Doc5_Publish = 402430,
         [EnumMember]Qua_Doc5_Distribut = 402440,
         [EnumMember]Qua_Doc5_View = 402450,
 
-        Qua_Document_6 = 4025,//áreas funcionais de documentos 6
+        [EnumMember]Qua_Document_6 = 4025,//áreas funcionais de documentos 6
         [EnumMember]Qua_Doc6_Manage = 402510,
         [EnumMember]Qua_Doc6_WaitPublish = 402520,
         [EnumMember]Qua_Doc6_Publish = 402530,
         [EnumMember]Qua_Doc6_Distribut = 402540,
         [EnumMember]Qua_Doc6_View = 402550,
 
-        Qua_Document_7 = 4026,//áreas funcionais de documentos 7
+        [EnumMember]Qua_Document_7 = 4026,//áreas funcionais de documentos 7
         [EnumMember]Qua_Doc7_Manage = 402610,
         [EnumMember]Qua_Doc7_WaitPublish = 402620,
         [EnumMember]Qua_Doc7_Publish = 402630,
