@@ -74,6 +74,15 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Inventory
         public InventoryMaster(InventoryMaster copy) : this()
         {
             _id = copy.Id;
+            _movementId = copy.MovementId;
+            _firtsMovementId = copy.FirtsMovementId;
+            _dateTime = copy.DateTime;
+            _status = copy.Status;
+            _inventoryRows = copy.InventoryRows;
+            _warehouse = copy.Warehouse;
+            _location = copy.Location;
+            _operator = copy.Operator;
+            _operatorId = copy.OperatorId;
         } 
 
         /// <summary>
