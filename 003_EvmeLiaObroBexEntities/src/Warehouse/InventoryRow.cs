@@ -81,13 +81,15 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Inventory
             _operator = copy._operator;
             _operatorId = copy._operatorId;
             _pieces = copy._pieces;
-            _stockPieces = copy._pieces;
+            _stockPieces = copy._stockPieces;
+            _invPieces = copy._invPieces;
             _productCode = copy._productCode;
             _productDescription = copy._productDescription;
             _productVersion = copy._productVersion;
             _productGroup = copy._productGroup;
             _quantity = copy._quantity;
-            _stockQuantity = copy._quantity;
+            _stockQuantity = copy._stockQuantity;
+            _invQuantity = copy._invQuantity;
             _quantityUM = copy._quantityUM;
             _status = copy._status;
             _batchStatus = copy._batchStatus;
