@@ -310,7 +310,7 @@ namespace Evmelia.ObroBex.Entities.Tracking
 
         private object CopyValue(TagEntity t)
         {
-            if (t.Type == TagType.StructValue)
+            if (t.Type == TagType.StructValue && t.Value != null)
             {
                 object target = ReflectionHelper.CreateInstance(t.StructDll);
                 Type obj = target.GetType();
@@ -346,7 +346,7 @@ namespace Evmelia.ObroBex.Entities.Tracking
                             string tmpString = valuehw.ToString().Replace("\0", "");
                             if (!Convert.ToString(_value).Equals(tmpString))
                             {
-                                SetChangeValueHw(valuehw);
+                                SetChangeValueHw(tmpString);
                             }
                         }
                         else
@@ -559,10 +559,10 @@ namespace Evmelia.ObroBex.Entities.Tracking
             intag.Status = this._status;
             intag.StatusMessage = this.StatusMessage;
             intag.StringLenght = this._stringLenght;
-            intag.Type = this._type;
+            intag._type = this._type;
             intag.Um = this._um;
-            intag.Value = this._value;
-            intag.ValueHw = this._valueHw;
+            intag._value = this._value;
+            intag._valueHw = this._valueHw;
             intag.ValueNotScaled = this.ValueNotScaled;
             intag.Workcenter = this.Workcenter;
             intag.Send = this.Send;
