@@ -541,6 +541,8 @@ namespace Evmelia.ObroBex.Entities.Timing.Stoppage
             this._shiftLeader = copy.ShiftLeader;
             this._numberOfOperators = copy.NumberOfOperators;
             this._reasonPrewIsNull = copy.ReasonPrewIsNull;
+            this._stopActualReasons = new EntityCollection<StoppageReason>();
+            this._stopDetails = new EntityCollection<StopDetail>();
         }
       
         public override bool Compare(BaseEntity match)
