@@ -99,6 +99,8 @@ namespace Evmelia.ObroBex.Entities.DataStore.Mill
         private string TrkIssueDesc()
         {
             string ret = "";
+            if (this.TrkIssue == null)
+                return ret;
 
             foreach (TrkTubeIssue eCode in (TrkTubeIssue[])System.Enum.GetValues(typeof(TrkTubeIssue)))
             {
