@@ -304,6 +304,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             this._speedTrimFinishing = entity.SpeedTrimFinishing;
             this._speedTrimCalibrating = entity.SpeedTrimCalibrating;
             this._theoretical = entity.Theoretical;
+            this._setupRecipe = entity.SetupRecipe;
             this._freeze = entity.Freeze;
             this._lastUpdate = entity.LastUpdate;
         }
