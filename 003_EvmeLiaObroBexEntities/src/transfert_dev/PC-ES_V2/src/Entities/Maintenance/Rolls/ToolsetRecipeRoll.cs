@@ -369,6 +369,9 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             this._horizontalPosition = entity.HorizontalPosition;
             this._rollId = entity.RollId;
             this._groveDiameter = entity.GroveDiameter;
+            this._thickness = entity.Thickness;
+            this._specialPosition = entity.SpecialPosition;
+            this._theoreticalRoll = entity._theoreticalRoll;
             this._theoreticalPosition = entity.TheoreticalPosition;
             this._theoreticalPositionGround = entity.TheoreticalPositionGround;
             this._realPosition = entity.RealPosition;
