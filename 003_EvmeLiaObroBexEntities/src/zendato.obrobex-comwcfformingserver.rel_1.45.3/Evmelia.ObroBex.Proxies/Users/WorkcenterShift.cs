@@ -111,6 +111,7 @@ namespace Evmelia.ObroBex.Entities.Users
 			this._shiftEnable = copy.ShiftEnable;
             this._order = copy.Order;
             this._deleted = copy.Deleted;
+            this._startWorkingDayTime = copy.StartWorkingDayTime;
 		}
 
 		public WorkcenterShift(Shift parent)
