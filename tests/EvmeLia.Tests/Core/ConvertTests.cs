@@ -27,6 +27,7 @@ namespace EvmeLia.Tests.Core
         [Theory]
         [InlineData("3,5", 3.5)]
         [InlineData(" 2.25 ", 2.25)]
+        [InlineData("1.234,5", 1234.5)]
         [InlineData("", 0)]
         [InlineData("abc", 0)]
         public void StringToDoubleReadsCommaOrDotAndFallsBackToZero(string text, double expected)

@@ -59,6 +59,9 @@ namespace EvmeLia.Tests.Core
             Assert.Equal("w,z,y,x", Names(items));
             items.Filter = "N=1";
             Assert.Equal("w,y", Names(items));
+            items.RemoveFilter();
+            Assert.Equal("w,z,y,x", Names(items));
+            Assert.Single(new EntityCollection<Item> { new Item(null, 1), new Item(null, 2) }.DistinctBy("Name"));
         }
 
         [Fact]

@@ -27,6 +27,7 @@ namespace EvmeLia.Tests.Core
                 if (e.Value != TrkTubeIssue.WPDef) // shares "UTD" with Utd
                     Assert.Equal(e.Value, BaseEnum<TrkTubeIssue>.FromDbText(e.DbText));
             Assert.Equal(Enum.GetValues(typeof(TrkTubeIssue)).Length, BaseEnum<TrkTubeIssue>.ToList().Count);
+            Assert.Equal(RollStatus.ToDelete, BaseEnum<RollStatus>.FromDbText(BaseEnum<RollStatus>.ToDbText(RollStatus.ToDelete)));
         }
 
         [Fact]

@@ -80,6 +80,7 @@ namespace EvmeLia.Tests.Core
             Assert.Throws<EntityException>(() => def.Validate("abcd"));
             def.AllowNull = false;
             Assert.Throws<EntityException>(() => def.Validate(null));
+            Assert.Throws<EntityException>(() => new FeatureDefinition<FeatureCode> { Type = FeatureType.Numeric }.Validate("abc"));
         }
 
         [Fact]

@@ -34,6 +34,7 @@ namespace EvmeLia.Tests.Core2
 
         [Theory]
         [InlineData("yyyymmddpp", Count.ResetEvent.Day, "2024032007", "", 0u, "2024040101")]
+        [InlineData("yyooopp", Count.ResetEvent.Day, "2408005", "", 0u, "2409201")]
         [InlineData("yyyymmpppp", Count.ResetEvent.Year, "2024030007", "", 0u, "2024040008")]
         [InlineData("yyyymmpppp", Count.ResetEvent.Year, "2023120007", "", 0u, "2024040001")]
         [InlineData("ffyypppp", Count.ResetEvent.Number, "BD240005", "BD-X", 9u, "BD240006")]

@@ -39,6 +39,7 @@ namespace EvmeLia.Tests.Core2
             Assert.Equal(1.0, sample.LengthOutUpToll, 6);
             Assert.Equal(4.0 / 3, sample.LengthOutDownToll, 6);
             Assert.Equal(5.0 / 3, sample.LengthInToll, 6);
+            Assert.Equal(new[] { 2.2, 1.7, 2.0 }, new[] { sample.AverageOutUpToll, sample.AverageOutDownToll, sample.AverageInToll });
             Assert.Equal(sample.Samples, converter.ToArray(converter.ToXml((object)sample)));
         }
 

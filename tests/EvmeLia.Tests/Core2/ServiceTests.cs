@@ -49,7 +49,7 @@ namespace EvmeLia.Tests.Core2
         public void PluginSectionListsEachPluginWithItsConfiguration()
         {
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml("<ServicePlugins><ServicePlugin name=\"Sync\" type=\"Sync.Plugin, Sync\"><every>5</every></ServicePlugin><add key=\"Dwh\" value=\"Dwh.Plugin, Dwh\"/></ServicePlugins>");
+            doc.LoadXml("<ServicePlugins><!-- plug-ins --><ServicePlugin name=\"Sync\" type=\"Sync.Plugin, Sync\"><every>5</every></ServicePlugin><add key=\"Dwh\" value=\"Dwh.Plugin, Dwh\"/></ServicePlugins>");
             List<ServicePluginConfig> plugins = (List<ServicePluginConfig>)new ServicePluginsSectionHandler().Create(null, null, doc.DocumentElement);
             Assert.Equal(2, plugins.Count);
             Assert.Equal("Sync|Sync.Plugin, Sync|5", plugins[0].Name + "|" + plugins[0].Type + "|" + plugins[0].XmlConfig.InnerText);

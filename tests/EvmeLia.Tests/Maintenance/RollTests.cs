@@ -109,6 +109,7 @@ namespace EvmeLia.Tests.Maintenance
         [InlineData(WorkcenterPositionType.Cluster, 2, 200, false, true)]
         [InlineData(WorkcenterPositionType.Cluster, 2, 203, false, false)]
         [InlineData(WorkcenterPositionType.Cluster, 2, 203, true, true)]     // a blade in the centre: the right roll counts
+        [InlineData(WorkcenterPositionType.Cluster, 2, 0, false, true)]      // no centre roll: the right roll counts
         [InlineData(WorkcenterPositionType.Cluster, 0, 203, false, true)]
         [InlineData(WorkcenterPositionType.Normal, 2, 203, false, true)]
         public void ClusterRollsMustMatchTheGearRatioWithinOnePercent(WorkcenterPositionType type, int gearRatio, int upperCentre, bool centreIsBlade, bool expected)
@@ -122,7 +123,8 @@ namespace EvmeLia.Tests.Maintenance
             upperD.ExternalDiameter = 200;
             ToolsetRoll lower = R("FOR", "1", "I", "C", 1, 3);
             lower.GroveDiameter = 100;
-            position.AddToolSetRoll(upperC); position.AddToolSetRoll(upperD); position.AddToolSetRoll(lower);
+            if (upperCentre > 0) position.AddToolSetRoll(upperC);
+            position.AddToolSetRoll(upperD); position.AddToolSetRoll(lower);
             Assert.Equal(expected, position.RollsInGearRatio(2m));
         }
 

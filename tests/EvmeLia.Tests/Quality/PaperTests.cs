@@ -47,6 +47,7 @@ namespace EvmeLia.Tests.Quality
             Assert.Equal(3, paper.GetNextGroupPosition(newGroup.Id));
             Assert.Equal(1, paper.GetNextGroupPosition(Guid.NewGuid()));
             Assert.Equal(20001, newMaster.DisplayGlobalIndex);
+            Assert.Equal(7, new Paper("P") { Description = "Coil~7" }.Progressive);
 
             Paper copy = template.Clone(PaperType.Template);
             copy.Relocate();

@@ -54,6 +54,8 @@ namespace EvmeLia.Tests.TalriVan
 
             items.Filter = "N=1";
             Assert.Equal("y,w", Names(items));
+            items.RemoveFilter();
+            Assert.Equal("x,y,z,w", Names(items));
         }
 
         [Fact]

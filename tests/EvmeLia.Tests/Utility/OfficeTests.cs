@@ -122,5 +122,11 @@ namespace EvmeLia.Tests.Utility
             Assert.Contains("Coil 4711", PdfText(pdf));
             Assert.False(File.Exists(xls));
         }
+
+        [Fact]
+        public void Convert_OfAMissingDocument_Throws()
+        {
+            Assert.ThrowsAny<IOException>(() => ConvertOutsideTemp(Path.Combine(_dir, "missing.doc")));
+        }
     }
 }

@@ -45,6 +45,8 @@ namespace EvmeLia.Tests.XR
             Assert.Equal(3, instance.GetTotalMeasureNumber("A", Line));   // the Max sample taken at the same time counts too
             Assert.Equal(1, instance.GetTotalMeasureNumber("C", Line));   // an ND sample has no pair
             Assert.Equal(0, instance.GetTotalMeasureNumber("Z", Line));
+            Assert.Equal(0, new Instance().GetTotalMeasureNumber(null, null));
+            Assert.Equal(0, new Sample().GetTotMeasureNumber);
         }
     }
 }
