@@ -11,7 +11,6 @@ namespace EvmeLia.Tests.Utility
 {
     public class ConversionTests
     {
-        // U1
         [Fact]
         public void Crc16_OfTheCheckString_IsBB3D()
         {
@@ -27,7 +26,6 @@ namespace EvmeLia.Tests.Utility
             Assert.Equal(crc, Crc16.Instance.ComputeChecksum(Encoding.ASCII.GetBytes(text), start, len));
         }
 
-        // U2
         [Fact]
         public void Conversion_ReadsAndWritesNumberTextWithAPointWhateverTheCulture()
         {
@@ -53,7 +51,6 @@ namespace EvmeLia.Tests.Utility
             Assert.Equal(0m, ConversionUtilities.StringToDecimal(text));
         }
 
-        // U3
         [Fact]
         public void BitConverterWrapper_GivesTheBytesOfTextAndNumbers()
         {

@@ -23,7 +23,6 @@ namespace EvmeLia.Tests.Utility
         }
     }
 
-    // U4
     public class LogOnFileTests : IDisposable
     {
         private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "h002log" + Guid.NewGuid().ToString("N"))).FullName;
@@ -112,7 +111,6 @@ namespace EvmeLia.Tests.Utility
     [CollectionDefinition("SqlServerStandIn")]
     public class SqlServerStandInCollection : ICollectionFixture<SqlServerStandIn> { }
 
-    // U5
     [Collection("SqlServerStandIn")]
     public class LogOnDBTests
     {
@@ -171,7 +169,6 @@ namespace EvmeLia.Tests.Utility
         }
     }
 
-    // U6
     [Collection("SqlServerStandIn")]
     public class Log4NetWrapperTests
     {

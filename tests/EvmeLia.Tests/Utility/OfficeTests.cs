@@ -28,7 +28,6 @@ namespace EvmeLia.Tests.Utility
             return file;
         }
 
-        // U11
         [Fact]
         public void Excel_ReadsAndWritesCellsOfTheWorkbook()
         {
@@ -57,7 +56,6 @@ namespace EvmeLia.Tests.Utility
             Assert.Equal(0, missing.ReadCell("A1", 2));
         }
 
-        // U12
         [Fact]
         public void ConvertWK1_CutsHeaderRowsAndColumnsAndSavesAsXls()
         {
@@ -82,7 +80,6 @@ namespace EvmeLia.Tests.Utility
             Assert.Equal("", Converter.ConvertWK1(Grid("coils.xls", "Coil")));
         }
 
-        // U13
         private string ConvertOutsideTemp(string file)
         {
             Environment.SetEnvironmentVariable("TEMP", Directory.CreateDirectory(Path.Combine(_dir, "temp")).FullName);   // the document stands outside TEMP

@@ -7,7 +7,6 @@ using Xunit;
 
 namespace EvmeLia.Tests.Utility
 {
-    // U7
     public class PdfTests : IDisposable
     {
         private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "h002pdf" + Guid.NewGuid().ToString("N"))).FullName;

@@ -33,7 +33,6 @@ namespace EvmeLia.Tests.Utility
         public static SingletonMill Instance { get { return _instance; } }
     }
 
-    // U9
     public class ReflectionTests
     {
         private static readonly string TestAssembly = typeof(MillPlugin).Assembly.Location;
@@ -102,7 +101,6 @@ namespace EvmeLia.Tests.Utility
         }
     }
 
-    // U10
     public class XmlPluginTests
     {
         private static readonly string[,] Plugins = { { "weigh", "Mill.Weigh, Mill" }, { "cut", "Mill.Cut, Mill" } };

@@ -7,7 +7,6 @@ using Xunit;
 
 namespace EvmeLia.Tests.Utility
 {
-    // U8
     public class SettingsTests : IDisposable
     {
         private readonly string _configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
