@@ -116,8 +116,6 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
         /// <param name="report">Xml structured report</param>
         /// <returns>Array of [x, measure] samples, or null if the report holds none</returns>
         public double[, ] ToArray(XmlDocument report) {
-            CultureInfo culture = new CultureInfo(CULTURE_NAME);
-
             double[, ] ret = null;
 
             if (report != null) {
@@ -196,14 +194,14 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
                         crp.LengthOutUpToll = 0;
                     crp.LengthOutUpToll += OutOfLimit(crp.Nominal + tollUp, i, true, crp.Samples);
                     MeasOutOfLimit(crp.Nominal + tollUp, i, true, crp.Samples, ref ou, ref du);
-                    MeasOutOfLimit(crp.Nominal - tollDown, crp.Nominal + tollUp, i, crp.Samples, ref oui, ref dui);
+                    MeasInLimit(crp.Nominal - tollDown, crp.Nominal + tollUp, i, crp.Samples, ref oui, ref dui);
                 }
 
                 _deviationsList.Add(crp.Samples[i, ARRAY_M]);
 
             }//for
 
-            crp.Average = (double)sum / crp.Samples.GetLength(0);
+            crp.Average = sum / crp.Samples.GetLength(0);
             crp.AverageOutDownToll = dl / ol;
             crp.AverageOutUpToll = du / ou;
             crp.AverageInToll = dui / oui;
@@ -245,10 +243,10 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
         /// <param name="xmlParent">Parent at which attach feature</param>
         protected void FeatureToXml(string name, DateTime val, XmlDocument xmlDoc, XmlNode xmlParent) {
             CultureInfo culture = new CultureInfo(CULTURE_NAME);
-            XmlElement xmlMatName = xmlDoc.CreateElement(name);
-            xmlParent.AppendChild(xmlMatName);
-            XmlText textMatName = xmlDoc.CreateTextNode(val.ToString(culture));
-            xmlMatName.AppendChild(textMatName);
+            XmlElement xmlFeature = xmlDoc.CreateElement(name);
+            xmlParent.AppendChild(xmlFeature);
+            XmlText textFeature = xmlDoc.CreateTextNode(val.ToString(culture));
+            xmlFeature.AppendChild(textFeature);
         }
 
         /// <summary>
@@ -261,11 +259,11 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
         /// <param name="xmlParent">Parent at which attach feature</param>
         protected void FeatureToXml(string name, double val, XmlDocument xmlDoc, XmlNode xmlParent) {
             CultureInfo culture = new CultureInfo(CULTURE_NAME);
-            XmlElement xmlMatName = xmlDoc.CreateElement(name);
-            xmlParent.AppendChild(xmlMatName);
+            XmlElement xmlFeature = xmlDoc.CreateElement(name);
+            xmlParent.AppendChild(xmlFeature);
             string v = double.IsNaN(val) ? string.Empty : String.Format(culture, "{0:F3}", val);
-            XmlText textMatName = xmlDoc.CreateTextNode(v);
-            xmlMatName.AppendChild(textMatName);
+            XmlText textFeature = xmlDoc.CreateTextNode(v);
+            xmlFeature.AppendChild(textFeature);
         }
 
         /// <summary>
@@ -276,11 +274,10 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
         /// <param name="xmlDoc">XmlDocument containing the feature</param>
         /// <param name="xmlParent">Parent at which attach feature</param>
         protected void FeatureToXml(string name, int val, XmlDocument xmlDoc, XmlNode xmlParent) {
-            CultureInfo culture = new CultureInfo(CULTURE_NAME);
-            XmlElement xmlMatName = xmlDoc.CreateElement(name);
-            xmlParent.AppendChild(xmlMatName);
-            XmlText textMatName = xmlDoc.CreateTextNode(Convert.ToString(val));
-            xmlMatName.AppendChild(textMatName);
+            XmlElement xmlFeature = xmlDoc.CreateElement(name);
+            xmlParent.AppendChild(xmlFeature);
+            XmlText textFeature = xmlDoc.CreateTextNode(Convert.ToString(val));
+            xmlFeature.AppendChild(textFeature);
         }
 
         /// <summary>
@@ -291,11 +288,10 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
         /// <param name="xmlDoc">XmlDocument containing the feature</param>
         /// <param name="xmlParent">Parent at which attach feature</param>
         protected void FeatureToXml(string name, string val, XmlDocument xmlDoc, XmlNode xmlParent) {
-            CultureInfo culture = new CultureInfo(CULTURE_NAME);
-            XmlElement xmlMatName = xmlDoc.CreateElement(name);
-            xmlParent.AppendChild(xmlMatName);
-            XmlText textMatName = xmlDoc.CreateTextNode(val);
-            xmlMatName.AppendChild(textMatName);
+            XmlElement xmlFeature = xmlDoc.CreateElement(name);
+            xmlParent.AppendChild(xmlFeature);
+            XmlText textFeature = xmlDoc.CreateTextNode(val);
+            xmlFeature.AppendChild(textFeature);
         }
 
         /// <summary>
@@ -306,11 +302,10 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
         /// <param name="xmlDoc">XmlDocument containing the feature</param>
         /// <param name="xmlParent">Parent at which attach feature</param>
         protected void FeatureToXml(string name, Evmelia.ObroBex.Entities.ApplicationEnums.UnitOfMeasure val, XmlDocument xmlDoc, XmlNode xmlParent) {
-            CultureInfo culture = new CultureInfo(CULTURE_NAME);
-            XmlElement xmlMatName = xmlDoc.CreateElement(name);
-            xmlParent.AppendChild(xmlMatName);
-            XmlText textMatName = xmlDoc.CreateTextNode(Evmelia.ObroBex.Entities.ApplicationEnums.UnitOfMeasureEnum.UnitOfMeasureEnumToDb(val));
-            xmlMatName.AppendChild(textMatName);
+            XmlElement xmlFeature = xmlDoc.CreateElement(name);
+            xmlParent.AppendChild(xmlFeature);
+            XmlText textFeature = xmlDoc.CreateTextNode(Evmelia.ObroBex.Entities.ApplicationEnums.UnitOfMeasureEnum.UnitOfMeasureEnumToDb(val));
+            xmlFeature.AppendChild(textFeature);
         }
 
         /// <summary>
@@ -345,14 +340,14 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
 
             XmlElement xmlPos = xmlDoc.CreateElement(XML_XPOSITION);
             xmlSample.AppendChild(xmlPos);
-            var val = samples[i, 0].ToString(culture);
+            var val = samples[i, ARRAY_X].ToString(culture);
             XmlText textPos = xmlDoc.CreateTextNode(val);
             xmlPos.AppendChild(textPos);
 
             xmlPos = xmlDoc.CreateElement(XML_MEASURE);
             xmlSample.AppendChild(xmlPos);
-            var val2 = samples[i, measPos].ToString(culture);
-            textPos = xmlDoc.CreateTextNode(val2);
+            var measureText = samples[i, measPos].ToString(culture);
+            textPos = xmlDoc.CreateTextNode(measureText);
             xmlPos.AppendChild(textPos);
         }
         #endregion
@@ -398,7 +393,6 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
         }
 
         private void MeasOutOfLimit(double limit, int sampleIdx, bool up, double[, ] samples, ref int outCount, ref double outSum) {
-            double valx_0 = samples[sampleIdx, ARRAY_X];
             double valy_0 = samples[sampleIdx, ARRAY_M];
             if (up) {
                 if (valy_0 > limit) {
@@ -414,8 +408,7 @@ namespace Evmelia.ObroBex.Entities.DWH.DP {
             }
         }
 
-        private void MeasOutOfLimit(double limitDown, double limitUp, int sampleIdx, double[, ] samples, ref int intollCount, ref double intollSum) {
-            double valx_0 = samples[sampleIdx, ARRAY_X];
+        private void MeasInLimit(double limitDown, double limitUp, int sampleIdx, double[, ] samples, ref int intollCount, ref double intollSum) {
             double valy_0 = samples[sampleIdx, ARRAY_M];
             if (limitDown <= valy_0 && valy_0 <= limitUp) {
                 intollSum += valy_0;

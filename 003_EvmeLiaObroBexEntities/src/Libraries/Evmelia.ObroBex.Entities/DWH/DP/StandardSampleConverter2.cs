@@ -193,16 +193,16 @@ namespace Evmelia.ObroBex.Entities.DWH.DP
             List<double> values = new List<double>();
 
             // i è l'indice del campione
-            for (int i = 0; i < crp.Samples.GetLength(0); i++)
+            for (int i = 0; i < crp.Samples.GetLength(ARRAY_D_LENGTH); i++)
             {
                 // max misura dinamica
-                crp.Maximun = Math.Max(crp.Maximun, crp.Samples[i, 1]);
+                crp.Maximun = Math.Max(crp.Maximun, crp.Samples[i, ARRAY_M]);
 
                 // min misura dinamica
-                crp.Minimun = Math.Min(crp.Minimun, crp.Samples[i, 1]);
+                crp.Minimun = Math.Min(crp.Minimun, crp.Samples[i, ARRAY_M]);
 
                 // somma misure dinamiche
-                double meas = crp.Samples[i, 1];
+                double meas = crp.Samples[i, ARRAY_M];
                 sum += meas;
 
                 // conta i pezzi non nulli
@@ -226,20 +226,20 @@ namespace Evmelia.ObroBex.Entities.DWH.DP
                     MeasOutOfLimit(crp.Nominal + tollUp, i, true, crp.Samples, ref piecesOutUpToll, ref sumOutUpToll);
 
                     // conta pezzi in toll
-                    MeasOutOfLimit(crp.Nominal - tollDown, crp.Nominal + tollUp, i, crp.Samples, ref piecesInToll, ref sumInToll);
+                    MeasInLimit(crp.Nominal - tollDown, crp.Nominal + tollUp, i, crp.Samples, ref piecesInToll, ref sumInToll);
                 }
 
-                values.Add(crp.Samples[i, 1]);
+                values.Add(crp.Samples[i, ARRAY_M]);
             }
 
             // calcolo media
-            if (crp.UM == UnitOfMeasure.MetersPerMinutes) crp.Average = sum / avgSpeed; else crp.Average = sum / crp.Samples.GetLength(0);
+            if (crp.UM == UnitOfMeasure.MetersPerMinutes) crp.Average = sum / avgSpeed; else crp.Average = sum / crp.Samples.GetLength(ARRAY_D_LENGTH);
             crp.AverageOutDownToll = sumOutDownToll / piecesOutDownToll;
             crp.AverageOutUpToll = sumOutUpToll / piecesOutUpToll;
             crp.AverageInToll = sumInToll / piecesInToll;
 
             // calcolo lunghezza
-            crp.Length = crp.Samples[crp.Samples.GetLength(0) - 1, 0];
+            crp.Length = crp.Samples[crp.Samples.GetLength(ARRAY_D_LENGTH) - 1, ARRAY_X];
             crp.LengthInToll = crp.Length - crp.LengthOutDownToll - crp.LengthOutUpToll;
             // calcolo deviazione standard
             crp.StandardDeviation = ElMath.ElMath.DevStd(values);
@@ -323,8 +323,6 @@ namespace Evmelia.ObroBex.Entities.DWH.DP
         /// <param name="xmlParent"></param>
         protected void FeatureToXml(string name, int val, XmlDocument xmlDoc, XmlNode xmlParent)
         {
-            CultureInfo ciUsa = new CultureInfo(CULTURE_NAME);
-
             XmlElement xmlFeature = xmlDoc.CreateElement(name);
             xmlParent.AppendChild(xmlFeature);
 
@@ -341,8 +339,6 @@ namespace Evmelia.ObroBex.Entities.DWH.DP
         /// <param name="xmlParent"></param>
         protected void FeatureToXml(string name, string val, XmlDocument xmlDoc, XmlNode xmlParent)
         {
-            CultureInfo ciUsa = new CultureInfo(CULTURE_NAME);
-
             XmlElement xmlFeature = xmlDoc.CreateElement(name);
             xmlParent.AppendChild(xmlFeature);
 
@@ -359,8 +355,6 @@ namespace Evmelia.ObroBex.Entities.DWH.DP
         /// <param name="xmlParent"></param>
         protected void FeatureToXml(string name, UnitOfMeasure val, XmlDocument xmlDoc, XmlNode xmlParent)
         {
-            CultureInfo ciUsa = new CultureInfo(CULTURE_NAME);
-
             XmlElement xmlFeature = xmlDoc.CreateElement(name);
             xmlParent.AppendChild(xmlFeature);
 
@@ -515,9 +509,8 @@ namespace Evmelia.ObroBex.Entities.DWH.DP
         /// <param name="samples"></param>
         /// <param name="intollCount"></param>
         /// <param name="intollSum"></param>
-        private void MeasOutOfLimit(double limitDown, double limitUp, int sampleIdx, double[,] samples, ref int intollCount, ref double intollSum)
+        private void MeasInLimit(double limitDown, double limitUp, int sampleIdx, double[,] samples, ref int intollCount, ref double intollSum)
         {
-            double x = samples[sampleIdx, ARRAY_X];
             double s = samples[sampleIdx, ARRAY_M];
 
             if (limitDown <= s && s <= limitUp)
