@@ -115,7 +115,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
             min = Evmelia.ObroBex.Entities.QualityCheck.GlobalConstants.NO_ANGLE_LIMIT;
             max = Evmelia.ObroBex.Entities.QualityCheck.GlobalConstants.NO_ANGLE_LIMIT;
-            Double adjval = (Double)0;
+            Double adjval = 0;
             if (mid != Evmelia.ObroBex.Entities.QualityCheck.GlobalConstants.NO_ANGLE_LIMIT)
             {
                 if (!String.IsNullOrEmpty(norm))

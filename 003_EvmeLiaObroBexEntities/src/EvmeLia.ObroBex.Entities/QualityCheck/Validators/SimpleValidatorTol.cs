@@ -116,7 +116,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
             min = GlobalConstants.NO_ANGLE_LIMIT;
             max = GlobalConstants.NO_ANGLE_LIMIT;
-            Double adjval = (Double)0;
+            Double adjval = 0;
             if (mid != GlobalConstants.NO_ANGLE_LIMIT)
             {
                 if (!String.IsNullOrEmpty(norm))
@@ -124,7 +124,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
                     Evmelia.ObroBex.Entities.QualityCheck.Tollerance.Tollerance tol = _initializer.TolTableLookUpProc(norm, feature, mid);
                     if (tol != null)
                     {
-                        if (tol.TolleranceUpMode == "%")
+                        if (tol.TolleranceUpMode == TolleranceType.PERCENT)
                         {
                             adjval = (mid / 100) * tol.TolleranceUp;
                             max = Math.Round(adjval, 3);
@@ -134,7 +134,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
                             adjval = tol.TolleranceUp;
                             max = Math.Round(adjval, 3);
                         }
-                        if (tol.TolleranceDownMode == "%")
+                        if (tol.TolleranceDownMode == TolleranceType.PERCENT)
                         {
                             adjval = (mid / 100) * tol.TolleranceDown;
                             min = Math.Round(adjval, 3);

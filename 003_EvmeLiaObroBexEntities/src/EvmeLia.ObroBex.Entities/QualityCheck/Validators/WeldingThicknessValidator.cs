@@ -76,11 +76,11 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
             GetPoVals(out tabInf, out tabValue, out tabSup);
             Double tol1;
             Double tabMid = GetSlaveMid(_initializer.Largeness, _initializer.Samples);
-            Double value;
-            GetTolTableVals(tabMid, out tol1, out value);
+            Double tol2;
+            GetTolTableVals(tabMid, out tol1, out tol2);
             limitNominal = this.SetCombinateValueMid(_initializer.Largeness.MiddleDefValue, tabValue, tabMid, tabMid);
             limitDown = this.SetCombinateValueMin(_initializer.Largeness.MinDefValue, limitNominal, tabInf, tol1, limitDown);
-            limitUp = this.SetCombinateValueMax(_initializer.Largeness.MaxDefValue, limitNominal, tabSup, value, limitUp);
+            limitUp = this.SetCombinateValueMax(_initializer.Largeness.MaxDefValue, limitNominal, tabSup, tol2, limitUp);
             _nominalValue = limitNominal;
             _limitDown = limitDown;
             _limitUp = limitUp;

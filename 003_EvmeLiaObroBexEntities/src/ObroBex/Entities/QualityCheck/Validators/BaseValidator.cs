@@ -10,9 +10,9 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
     public abstract class BaseValidator : BaseEntity, IValidator
     {
         protected IValidatorInitializer _initializer;
-        protected double _nominalValue = 999.999;
-        protected double _limitDown = 999.999;
-        protected double _limitUp = 999.999;
+        protected double _nominalValue = GlobalConstants.NO_ANGLE_LIMIT;
+        protected double _limitDown = GlobalConstants.NO_ANGLE_LIMIT;
+        protected double _limitUp = GlobalConstants.NO_ANGLE_LIMIT;
         protected double _minimumValue;
         protected double _maximumValue;
         protected bool _isSlaveValidatorLargenessRequest;
@@ -33,9 +33,9 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
             get
             {
-                if (_nominalValue == 999.999 || _limitDown == 999.999)
+                if (_nominalValue == GlobalConstants.NO_ANGLE_LIMIT || _limitDown == GlobalConstants.NO_ANGLE_LIMIT)
                 {
-                    return 999.999;
+                    return GlobalConstants.NO_ANGLE_LIMIT;
                 }
                 else
                     return Math.Round(_limitDown - NominalValue, 3);
@@ -50,9 +50,9 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
             get
             {
-                if (_nominalValue == 999.999 || _limitUp == 999.999)
+                if (_nominalValue == GlobalConstants.NO_ANGLE_LIMIT || _limitUp == GlobalConstants.NO_ANGLE_LIMIT)
                 {
-                    return 999.999;
+                    return GlobalConstants.NO_ANGLE_LIMIT;
                 }
                 else
                     return Math.Round(_limitUp - _nominalValue, 3);
@@ -91,7 +91,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
            get
            {
-               if (_limitDown == 999.999)
+               if (_limitDown == GlobalConstants.NO_ANGLE_LIMIT)
                {
                    return "";
                }                   
@@ -104,7 +104,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
            get
            {
-               if (_limitUp == 999.999)
+               if (_limitUp == GlobalConstants.NO_ANGLE_LIMIT)
                {
                    return "";
                }                   
@@ -259,13 +259,13 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
             _info.NominalValue.SetValue(defvalue, poMid, tltMid, mid, mid);
 
-            if (mid == 999.999)
+            if (mid == GlobalConstants.NO_ANGLE_LIMIT)
             {
                 mid = defvalue;
-                if (mid == 999.999)
+                if (mid == GlobalConstants.NO_ANGLE_LIMIT)
                 {
                     mid = poMid;
-                    if (mid == 999.999)
+                    if (mid == GlobalConstants.NO_ANGLE_LIMIT)
                     {
                         mid = tltMid;
                     }
@@ -279,20 +279,20 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
             _info.ToleranceMin.SetValue(defvalue, poMin, tltMin, min, min);
 
-            if (min == 999.999)
+            if (min == GlobalConstants.NO_ANGLE_LIMIT)
             {
                 min = defvalue;
-                if (min == 999.999)
+                if (min == GlobalConstants.NO_ANGLE_LIMIT)
                 {
-                    if (mid != 999.999)
+                    if (mid != GlobalConstants.NO_ANGLE_LIMIT)
                     {
-                        if (poMin != 999.999)
+                        if (poMin != GlobalConstants.NO_ANGLE_LIMIT)
                         {
                             min = mid + poMin;
                         }
-                        if (min == 999.999)
+                        if (min == GlobalConstants.NO_ANGLE_LIMIT)
                         {
-                            if (tltMin != 999.999)
+                            if (tltMin != GlobalConstants.NO_ANGLE_LIMIT)
                             {
                                 min = mid + tltMin;
                             }
@@ -308,20 +308,20 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         {
             _info.ToleranceMax.SetValue(defvalue, poMax, tltMax, max, max);
 
-            if (max == 999.999)
+            if (max == GlobalConstants.NO_ANGLE_LIMIT)
             {
                 max = defvalue;
-                if (max == 999.999)
+                if (max == GlobalConstants.NO_ANGLE_LIMIT)
                 {
-                    if (mid != 999.999)
+                    if (mid != GlobalConstants.NO_ANGLE_LIMIT)
                     {
-                        if (poMax != 999.999)
+                        if (poMax != GlobalConstants.NO_ANGLE_LIMIT)
                         {
                             max = mid + poMax;
                         }
-                        if (max == 999.999)
+                        if (max == GlobalConstants.NO_ANGLE_LIMIT)
                         {
-                            if (tltMax != 999.999)
+                            if (tltMax != GlobalConstants.NO_ANGLE_LIMIT)
                             {
                                 max = mid + tltMax;
                             }
@@ -338,7 +338,7 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
         /// </summary>
         protected internal static double ExtractPoFeat(OperationSaleOrder order, FeatureRepository<FeatureCode> feature)
         {
-            double value = 999.999;
+            double value = GlobalConstants.NO_ANGLE_LIMIT;
 
             if (order != null && feature != null && !feature.IsEmpty() && feature.Type == FeatureType.Numeric)
             {

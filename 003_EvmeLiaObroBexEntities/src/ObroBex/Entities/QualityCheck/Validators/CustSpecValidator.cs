@@ -18,8 +18,8 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Validators
 
         protected override void GetTolTableVals(double mid, out double min, out double max)
         {
-            min = 999.999;
-            max = 999.999;
+            min = GlobalConstants.NO_ANGLE_LIMIT;
+            max = GlobalConstants.NO_ANGLE_LIMIT;
 
             if (this._initializer.Order == null)
                 return;
