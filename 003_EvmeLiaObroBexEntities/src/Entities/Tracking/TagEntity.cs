@@ -30,7 +30,7 @@ namespace Evmelia.ObroBex.Entities.Tracking
         private object _valueHw;
         private string _onlyName;
         private string _umInString;
-        private int _stringLenght = 256;
+        private int _stringLenght = STRING_MAX_LENGTH;
         private Nullable<double> _scale = new Nullable<double>(1);
         private Nullable<double> _offset = new Nullable<double>(0);
         private UnitOfMeasure _um = UnitOfMeasure.None;
@@ -313,8 +313,8 @@ namespace Evmelia.ObroBex.Entities.Tracking
             if (t.Type == TagType.StructValue && t.Value != null)
             {
                 object target = ReflectionHelper.CreateInstance(t.StructDll);
-                Type obj = target.GetType();
-                FieldInfo[] fields = obj.GetFields(BindingFlags.Public | BindingFlags.Instance);
+                Type targetType = target.GetType();
+                FieldInfo[] fields = targetType.GetFields(BindingFlags.Public | BindingFlags.Instance);
                 foreach (FieldInfo campo in fields)
                 {
                     campo.SetValue(target, campo.GetValue(t.Value));
@@ -395,12 +395,12 @@ namespace Evmelia.ObroBex.Entities.Tracking
                         }
                         break;
                     case TagType.BoolValue:
-                        bool a = Convert.ToBoolean(valuehw);
-                        bool b = Convert.ToBoolean(_value);
+                        bool hwValue = Convert.ToBoolean(valuehw);
+                        bool currentValue = Convert.ToBoolean(_value);
                         SetOkStatus();
-                        if ((_value == null) || (!(b == a)))
+                        if ((_value == null) || (!(currentValue == hwValue)))
                         {
-                            SetChangeValueHw(a);
+                            SetChangeValueHw(hwValue);
                         }
                         break;
                     case TagType.StructValue:

@@ -111,7 +111,7 @@ namespace Evmelia.ObroBex.Entities.Timing.SpeedLossFolder
 
         #region Metodi
 
-        private EntityCollection<SpeedLossReason> ret = new EntityCollection<SpeedLossReason>();
+        private EntityCollection<SpeedLossReason> _sortedReasons = new EntityCollection<SpeedLossReason>();
 
         #region metodi
 
@@ -120,14 +120,14 @@ namespace Evmelia.ObroBex.Entities.Timing.SpeedLossFolder
 
             if (i < resList.Count)
             {
-                if (resList[i].ParentCode == (ret.Any() ? ret.Last().ReasonCode : null))
+                if (resList[i].ParentCode == (_sortedReasons.Any() ? _sortedReasons.Last().ReasonCode : null))
                 {
-                   this.ret.Add(resList[i]);                
+                   this._sortedReasons.Add(resList[i]);                
                    i = -1;
                 }
                 SortReasonByHierarchyRicorsiveFunction(resList, i + 1);
             }
-            StopActualReasons = ret;
+            StopActualReasons = _sortedReasons;
         }
 
         #endregion

@@ -248,16 +248,16 @@ namespace Evmelia.ObroBex.Entities.Timing.Stoppage
             } 
 
             key = string.Empty;
-            StoppageReason sftmp = null;
+            StoppageReason reason = null;
 
             while (search)
             {
                 if (mydictionary.ContainsKey(key))
                 {
-                    sftmp = mydictionary[key];
+                    reason = mydictionary[key];
                     mydictionary.Remove(key);
-                    res.Add(sftmp);
-                    key = sftmp.ReasonCode;
+                    res.Add(reason);
+                    key = reason.ReasonCode;
                 }
                 else
                 {
@@ -821,20 +821,20 @@ namespace Evmelia.ObroBex.Entities.Timing.Stoppage
             {                
                 get
                 {
-                    if (_maintenances == null)
+                    if (_workcenters == null)
                         return string.Empty;
                     else
-                        return String.Join(Convert.ToString(';'), _maintenances);
+                        return String.Join(Convert.ToString(';'), _workcenters);
                 }
 
                 set
                 {
                     if (!string.IsNullOrEmpty(value))
-                        _maintenances = value.Split(';');
+                        _workcenters = value.Split(';');
                 }
             }
 
-            private string[] _maintenances;
+            private string[] _workcenters;
 
             private System.Collections.Generic.List<MessageType> _messageTypes;
             #endregion

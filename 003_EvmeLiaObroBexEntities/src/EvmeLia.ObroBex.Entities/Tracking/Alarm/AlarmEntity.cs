@@ -388,7 +388,7 @@ namespace Evmelia.ObroBex.Entities.Tracking.Alarm
 
         public override bool Compare(BaseEntity match)
         {
-            return Equals((object)match);
+            return Equals(match);
         }
 
         public override bool Equals(object obj)

@@ -9,7 +9,7 @@ namespace Evmelia.ObroBex.Entities.Tracking.Alarm.Trends
     {
         #region Private Attribs
 
-        long _alarmId;
+        long _trendId;
         string _entity;
         string _desc;
         TrendType _type;
@@ -30,8 +30,8 @@ namespace Evmelia.ObroBex.Entities.Tracking.Alarm.Trends
         [DataMember]
         public Int64 TrendId
         {
-            get { return _alarmId; }
-            set { _alarmId = value; }
+            get { return _trendId; }
+            set { _trendId = value; }
         }
 
         [DataMember]
