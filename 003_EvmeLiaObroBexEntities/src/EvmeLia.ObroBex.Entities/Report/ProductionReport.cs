@@ -1003,7 +1003,7 @@ namespace Evmelia.ObroBex.Entities.Report {
 
         public double AreaCortadaDouble {
             get {
-                _areaCortadaDouble = Convert.ToDouble((this.PieceDouble * Convert.ToDouble(3.14) * (this.ThicknessDouble / 1000) * ((this.DiameterDouble / 1000) - (this.ThicknessDouble / 1000))));
+                _areaCortadaDouble = (this.PieceDouble * 3.14 * (this.ThicknessDouble / 1000) * ((this.DiameterDouble / 1000) - (this.ThicknessDouble / 1000)));
                 return _areaCortadaDouble;
             }
 

@@ -106,7 +106,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.Field
                 _totalWeight = 0;
                 foreach (BenchTubeDetail detail in this.Details)
                 {
-                    _totalWeight += Convert.ToSingle(detail.Weight);
+                    _totalWeight += detail.Weight;
                 }
                 return _totalWeight;
             }
@@ -122,7 +122,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.Field
                 _totalMeters = 0;
                 foreach (BenchTubeDetail detail in this.Details)
                 {
-                    _totalMeters += Convert.ToSingle(detail.Meters);
+                    _totalMeters += detail.Meters;
                 }
                 return _totalMeters;
             }

@@ -166,7 +166,6 @@ namespace Evmelia.ObroBex.Entities.Base.Users
         {
             get
             {
-                TimeSpan ts = StopTime;
                 _stopTimeInString = StopTime.Days.ToString() + ":" + StopTime.Hours.ToString() + ":" + StopTime.Minutes.ToString() + ":" + StopTime.Seconds.ToString();
                 return _stopTimeInString;
             }
@@ -177,7 +176,6 @@ namespace Evmelia.ObroBex.Entities.Base.Users
         {
             get
             {
-                TimeSpan ts = StopTime;
                 _stopTimeInHour = Math.Round(StopTime.TotalHours, 1).ToString();
                 return _stopTimeInHour;
             }
@@ -189,7 +187,6 @@ namespace Evmelia.ObroBex.Entities.Base.Users
         {
             get
             {
-                TimeSpan ts = WorkTime;
                 _workingTimeInString = WorkTime.Days.ToString() + ":" + WorkTime.Hours.ToString() + ":" + WorkTime.Minutes.ToString() + ":" + WorkTime.Seconds.ToString();
                 return _workingTimeInString;
             }
@@ -200,7 +197,6 @@ namespace Evmelia.ObroBex.Entities.Base.Users
         {
             get
             {
-                TimeSpan ts = WorkTime;
                 _workingTimeInHour = Math.Round(WorkTime.TotalHours, 1).ToString();
                 return _workingTimeInHour;
             }

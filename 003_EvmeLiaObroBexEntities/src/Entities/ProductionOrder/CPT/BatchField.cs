@@ -134,7 +134,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
                             qty = Convert.ToDecimal(this.Pieces);
                             break;
                         case UnitOfMeasure.Kg:
-                            qty = Convert.ToDecimal(this.Weight);
+                            qty = this.Weight;
                             break;
                         default:
                             if ((Quantity > 0) && (QuantityUM == ProductEntity.MeasUnit))

@@ -231,7 +231,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
                 VerifyLevel glblVerify = VerifyLevel.Green;
                 foreach (ConsumeVerify ver in this.Verify)
                 {
-                    if (ver.Key == "015") // bypassed
+                    if (ver.Key == ConsumeVerify.VER_BYPASSED) // bypassed
                     {
                         return VerifyLevel.Yellow;
                     }
@@ -262,7 +262,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
                 {
                     foreach (ConsumeVerify verify in this.Verify)
                     {
-                        if (verify.Key == "001")
+                        if (verify.Key == ConsumeVerify.VER_IS_USED)
                         {
                             ver = verify;
                             break;
@@ -570,23 +570,23 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
             wgt = decimal.Zero;
 
             ushort _pieces = this.Batch.Pieces == 0 ? (ushort)1 : this.Batch.Pieces;
-            decimal _meters = this.Batch.Meters / _pieces;
-            decimal _weight = this.Batch.Weight / (decimal)_pieces;
+            decimal metersPerPiece = this.Batch.Meters / _pieces;
+            decimal weightPerPiece = this.Batch.Weight / _pieces;
 
             switch (_quantityUM)
             {
                 case ObroBex.Entities.ApplicationEnums.UnitOfMeasure.Meters:
                     mtr = _consumedQuantity;
 
-                    if (_meters > decimal.Zero) pcs = Convert.ToUInt16(mtr / _meters);
-                    wgt = (decimal)pcs * _weight;
+                    if (metersPerPiece > decimal.Zero) pcs = Convert.ToUInt16(mtr / metersPerPiece);
+                    wgt = pcs * weightPerPiece;
 
                     break;
 
                 case ObroBex.Entities.ApplicationEnums.UnitOfMeasure.Pieces:
                     pcs = Convert.ToUInt16(_consumedQuantity);
-                    mtr = (decimal)pcs * _meters;
-                    wgt = (decimal)pcs * _weight;
+                    mtr = pcs * metersPerPiece;
+                    wgt = pcs * weightPerPiece;
 
                     break;
 
@@ -594,8 +594,8 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
                 case ObroBex.Entities.ApplicationEnums.UnitOfMeasure.Kg:
                     wgt = _consumedQuantity;
 
-                    if (_weight > decimal.Zero) pcs = Convert.ToUInt16(wgt / _weight);
-                    mtr = (decimal)pcs * _meters;
+                    if (weightPerPiece > decimal.Zero) pcs = Convert.ToUInt16(wgt / weightPerPiece);
+                    mtr = pcs * metersPerPiece;
 
                     break;
             }

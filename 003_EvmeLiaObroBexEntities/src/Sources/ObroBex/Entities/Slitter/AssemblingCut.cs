@@ -416,7 +416,7 @@ namespace Evmelia.ObroBex.Entities.Slitter
         public void AddPositions(byte numPositions, float width, string po, string opr, float poWidth, float poThick)
         {
             if (width <= 0 || width > 2000)
-                throw new EntityException("10501", "AddPositions", "ERR_0001", new string[] { "WIDTH", "(0 - " + (ushort)2000 + "]" });
+                throw new EntityException("10501", "AddPositions", "ERR_0001", new string[] { "WIDTH", "(0 - " + 2000 + "]" });
             if (!string.IsNullOrEmpty(po))
             {
                 if (poThick != this._thickness)
@@ -440,7 +440,7 @@ namespace Evmelia.ObroBex.Entities.Slitter
         public void AddPositions(byte numPositions, float width, float poWidth, float poThick, bool secondaryCoil)
         {
             if (width <= 0 || width > 2000)
-                throw new EntityException("10501", "AddPositions", "ERR_0001", new string[] { "WIDTH", "(0 - " + (ushort)2000 + "]" });
+                throw new EntityException("10501", "AddPositions", "ERR_0001", new string[] { "WIDTH", "(0 - " + 2000 + "]" });
             if (width * numPositions > AvailableWidth)
                 throw new EntityException("10005", "AddPositions", "ERR_0022");
     
@@ -498,7 +498,7 @@ namespace Evmelia.ObroBex.Entities.Slitter
         public float CalculateProductionOrderQuantity(float posWidth, ushort posGrouping, byte slittingProcess)
         {
             if (Width > 0)
-                return Convert.ToSingle(Quantity) / Convert.ToSingle(Width) * Convert.ToSingle(OprTotalWidth(posWidth, posGrouping, slittingProcess));
+                return Convert.ToSingle(Quantity) / Width * Convert.ToSingle(OprTotalWidth(posWidth, posGrouping, slittingProcess));
             else
                 return 0f;
         }
@@ -525,11 +525,11 @@ namespace Evmelia.ObroBex.Entities.Slitter
         public void ValidatingMaster()
         {
             if (_quantity <= 0 || _quantity > 1500000)
-                throw new EntityException("10007", "ValidatingMaster", "ERR_0001", new string[] { "QUANTITY", "(0 - " + (uint)1500000 + "]" });
+                throw new EntityException("10007", "ValidatingMaster", "ERR_0001", new string[] { "QUANTITY", "(0 - " + 1500000 + "]" });
             if (_thickness <= 0 || _thickness > 10)
-                throw new EntityException("10008", "ValidatingMaster", "ERR_0001", new string[] { "THICKNESS", "(0 - " + (ushort)10 + "]" });
+                throw new EntityException("10008", "ValidatingMaster", "ERR_0001", new string[] { "THICKNESS", "(0 - " + 10 + "]" });
             if (_width <= 0 || _width > 2000)
-                throw new EntityException("10501", "ValidatingMaster", "ERR_0001", new string[] { "WIDTH", "(0 - " + (ushort)2000 + "]" });
+                throw new EntityException("10501", "ValidatingMaster", "ERR_0001", new string[] { "WIDTH", "(0 - " + 2000 + "]" });
             if (string.IsNullOrEmpty(_workcenter))
                 throw new EntityException("10009", "ValidatingMaster", "ERR_0002", new[] { "WORKCENTER" });
         }

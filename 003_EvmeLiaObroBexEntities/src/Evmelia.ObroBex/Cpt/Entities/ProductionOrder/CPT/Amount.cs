@@ -183,13 +183,13 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.CPT
 
         public decimal ProducedMeters
         {
-            get { return (decimal)System.Convert.ToInt32(this._producedMeters); }
+            get { return System.Convert.ToInt32(this._producedMeters); }
             set { this._producedMeters = value; }
         }
 
         public decimal ProducedPieces
         {
-            get { return (decimal)this._producedPieces; }
+            get { return this._producedPieces; }
             set { this._producedPieces = value; }
         }
 

@@ -244,15 +244,15 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.Defects
 
         private ushort CalculateTotal(EntityCollection<DefectTotal> coll)
         {
-            UInt16 i = 0;
+            UInt16 total = 0;
             if (coll != null)
             {
                 foreach (DefectTotal item in coll)
                 {
-                    i += item.Total;
+                    total += item.Total;
                 }
             }
-            return i;
+            return total;
         }
     }
 
@@ -564,7 +564,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.Defects
         /// </summary>
         /// <param name="sdt"></param>
         public SupplierDefectTotal(SupplierDefectTotal sdt)
-            : base((Defect)sdt)
+            : base(sdt)
         {
             this.SupplierCode = sdt.SupplierCode;
             this.SupplierDescription = sdt.SupplierDescription;

@@ -759,7 +759,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PPL
         /// <returns></returns>
         public override BaseEntity CreateClone()
         {
-            return new AbstractPPLRow<TFeatureCode>(this as AbstractPPLRow<TFeatureCode>);
+            return new AbstractPPLRow<TFeatureCode>(this);
         }
         /// <summary>
         /// Program PO 

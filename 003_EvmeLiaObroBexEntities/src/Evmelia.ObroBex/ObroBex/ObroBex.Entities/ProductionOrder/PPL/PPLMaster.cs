@@ -580,9 +580,7 @@ namespace Evmelia.ObroBex.Entities.ProductionOrder.PPL
                 int last = 0;
                 if (Int32.TryParse(PPLRows[PPLRows.Count - 1].Row, out last))
                 {
-                    int reminder;
-                    Math.DivRem(last, 10, out reminder);
-                    result = string.Format("{0:000}", (Convert.ToInt32(last / 10)+ 1) * 10);
+                    result = string.Format("{0:000}", (last / 10 + 1) * 10);
                 }
             }
 
