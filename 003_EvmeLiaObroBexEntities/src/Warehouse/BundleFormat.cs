@@ -180,11 +180,10 @@ namespace Evmelia.ObroBex.Entities.Warehouse
                 if (_type != null && _type.Value == BundleFormatType.Irregular)
                 {
                     string[] textRows = value.Split('-');
-                    bool outBool = false;
                     _rowCols = new short[textRows.Length];
                     for (int i = 0; i < textRows.Length; i++)
                     {
-                        outBool = short.TryParse(textRows[i], out _rowCols[i]);
+                        short.TryParse(textRows[i], out _rowCols[i]);
                     }
                     _cols = _rowCols[0];
                     _rows = (short)textRows.Length;
@@ -726,7 +725,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
                 ret[0] = bf.Cols;
                 for (int i = 1; i < ret.Length; i++)
                 {
-                    if (i < (int)(ret.Length / 2) + 1)
+                    if (i < ret.Length / 2 + 1)
                         ret[i] = (short)(ret[i - 1] + 1);
                     else
                         ret[i] = (short)(ret[i - 1] - 1);
@@ -746,7 +745,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
             short[] ret = new short[bf.Rows];
             for (int i = 0; i < ret.Length; i++)
             {
-                ret[i] = (short)bf.Cols;
+                ret[i] = bf.Cols;
             }
             return ret;
         }
@@ -756,7 +755,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse
             short[] ret = new short[bf.Rows];
             for (int i = 0; i < ret.Length; i++)
             {
-                ret[i] = (short)bf.Cols;
+                ret[i] = bf.Cols;
             }
             return ret;
         }

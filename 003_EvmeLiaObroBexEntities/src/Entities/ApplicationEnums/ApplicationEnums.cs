@@ -177,8 +177,8 @@ namespace Evmelia.ObroBex.Entities.ApplicationEnums
             _mtxConst[(int)UnitOfMeasure.Rad, (int)UnitOfMeasure.ArcDegree] = 180.0 / Math.PI;
             // AngleSpeed
             // RPM <-> RADper/Sec
-            _mtxConst[(int)UnitOfMeasure.Rpm, (int)UnitOfMeasure.RadPerS] = 2 * Math.PI / 60;
-            _mtxConst[(int)UnitOfMeasure.RadPerS, (int)UnitOfMeasure.Rpm] = 60 / (2 * Math.PI);
+            _mtxConst[(int)UnitOfMeasure.Rpm, (int)UnitOfMeasure.RadPerS] = 2 * Math.PI / K_MI_To_S;
+            _mtxConst[(int)UnitOfMeasure.RadPerS, (int)UnitOfMeasure.Rpm] = K_MI_To_S / (2 * Math.PI);
             // RPM <-> RPS
             _mtxConst[(int)UnitOfMeasure.Rpm, (int)UnitOfMeasure.Rps] = 1 / K_MI_To_S;
             _mtxConst[(int)UnitOfMeasure.Rps, (int)UnitOfMeasure.Rpm] = K_MI_To_S;

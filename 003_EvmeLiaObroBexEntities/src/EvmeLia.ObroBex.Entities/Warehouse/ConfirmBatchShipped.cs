@@ -8,7 +8,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Shipment
     {
         #region Variables
 
-        private ShipOrder _sh;
+        private ShipOrder _shipOrder;
         private ShipOrderRow _shipOrderRow;
         private ShipRowPicking _shipRowPicking;
 
@@ -16,7 +16,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Shipment
 
         #region Properties
 
-        public ShipOrder ShipOrder { get { return _sh; } set { _sh = value; } }
+        public ShipOrder ShipOrder { get { return _shipOrder; } set { _shipOrder = value; } }
         public ShipOrderRow ShipOrderRow { get { return _shipOrderRow; } set { _shipOrderRow = value; } }
 
         public ShipRowPicking ShipRowPicking
@@ -36,7 +36,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Shipment
 
         public ConfirmBatchShipped() : base()
         {
-            _sh = new ShipOrder();
+            _shipOrder = new ShipOrder();
             _shipOrderRow = new ShipOrderRow();
             _shipRowPicking = new ShipRowPicking();
         }

@@ -99,7 +99,7 @@ namespace Evmelia.ObroBex.Entities.Warehouse.Shipment
             get
             {
                 if (ShipRows != null && ShipRows.Count > 0)
-                    return ((EntityCollection<ShipOrderRow>)ShipRows)[0].Status;
+                    return ShipRows[0].Status;
                 else
                     return RowStatus.Ready;
             }

@@ -141,7 +141,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             _grindId = grindId;
             _rollId = roll.Id;
             _toolsetId = roll.ToolsetId;
-            _roll = new Roll((Roll)roll);
+            _roll = new Roll(roll);
             _toolsetRoll = new ToolsetRoll(roll);
         }
 

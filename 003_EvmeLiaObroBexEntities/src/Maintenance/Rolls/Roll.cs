@@ -520,7 +520,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
         /// </summary>
         public decimal ThicknessGround
         {
-            get { return Convert.ToDecimal(this.Thickness) + ((!(this.TotalThicknessGrind.HasValue)) ? 0 : Convert.ToDecimal(this.TotalThicknessGrind)); }
+            get { return this.Thickness + ((!(this.TotalThicknessGrind.HasValue)) ? 0 : Convert.ToDecimal(this.TotalThicknessGrind)); }
         }
 
         #region New properties for blades

@@ -133,7 +133,7 @@ namespace Evmelia.ObroBex.Entities.Users
             set { _idGroup = value; }
         }
 
-        private decimal _groupMaint = (decimal)0;
+        private decimal _groupMaint = 0;
 
         private string _groupName = string.Empty;
         [DataMember]

@@ -224,7 +224,7 @@ namespace Evmelia.ObroBex.Entities.Users
         {
             get
             {
-                return (short)0;
+                return 0;
             }
         }
 

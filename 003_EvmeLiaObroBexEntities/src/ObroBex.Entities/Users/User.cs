@@ -10,7 +10,7 @@ namespace Evmelia.ObroBex.Entities.Users
     [DataContract(Namespace = "http://schemas.evmelia.it/User/")]
     public class User : BaseEntityLazyLoadable
     {
-        public static DiplayUserProc UserDisplayer = UserDisplayer = new DiplayUserProc(DisplayUserNullProc);
+        public static DiplayUserProc UserDisplayer = new DiplayUserProc(DisplayUserNullProc);
 
         private Guid _userId;
         private string _username = string.Empty;

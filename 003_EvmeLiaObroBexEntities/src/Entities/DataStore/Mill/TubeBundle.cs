@@ -290,7 +290,7 @@ namespace Evmelia.ObroBex.Entities.DataStore.Mill
 
         public override bool Compare(BaseEntity match)
         {
-            return this.Equals((object)match);
+            return this.Equals(match);
         }
         #endregion Comparison
       

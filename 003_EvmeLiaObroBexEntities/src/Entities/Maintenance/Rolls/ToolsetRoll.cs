@@ -142,7 +142,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
         }
 
         public ToolsetRoll( ToolsetRoll entity )
-            : base( (Roll)entity )
+            : base( entity )
         {
             SetInheritAttribute();
             _theoreticalPosition = entity.TheoreticalPosition;
@@ -174,7 +174,7 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             return new ToolsetRoll( this );
         }
 
-        public ToolsetRoll( ToolsetRoll entity, String newToolsetId ):base((Roll)entity)
+        public ToolsetRoll( ToolsetRoll entity, String newToolsetId ):base(entity)
         {
             SetInheritAttribute();
             _theoreticalPosition = entity.TheoreticalPosition;

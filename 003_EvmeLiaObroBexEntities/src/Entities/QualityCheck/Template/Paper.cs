@@ -102,14 +102,14 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Template
             {
                 if (!string.IsNullOrEmpty(this.Description))
                 {
-                    List<string> l = new List<string>(this.Description.Split('~'));
+                    List<string> l = new List<string>(this.Description.Split(DESCRIPTION_SPLIT));
                     
                     if (l.Count >= 2)
                         l[l.Count - 1] = value.ToString();
                     else
                         l.Add(value.ToString());
 
-                    this.Description = string.Join(Convert.ToString('~'), l.ToArray());
+                    this.Description = string.Join(Convert.ToString(DESCRIPTION_SPLIT), l.ToArray());
                     
                 }
                 else

@@ -165,10 +165,10 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
 
 		public override int GetHashCode()
 		{
-			int num = unchecked((int)2166136261);
-			num = (num * 16777619) ^ RollId.GetHashCode();
-			num = (num * 16777619) ^ Toolset.GetHashCode();
-			return num;
+			int hash = unchecked((int)2166136261);
+			hash = (hash * 16777619) ^ RollId.GetHashCode();
+			hash = (hash * 16777619) ^ Toolset.GetHashCode();
+			return hash;
 		}
 
 		public override bool Compare(BaseEntity match)

@@ -63,11 +63,11 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
 
 		public override int GetHashCode()
 		{
-			int num = unchecked((int) 2166136261);
-			num = (num*16777619) ^ (Workcenter == null ? 0 : Workcenter.GetHashCode());
-			num = (num*16777619) ^ (Section == null ? 0 : Section.GetHashCode());
-			num = (num*16777619) ^ (Location == null ? 0 : Location.GetHashCode());
-			return num;
+			int hash = unchecked((int) 2166136261);
+			hash = (hash*16777619) ^ (Workcenter == null ? 0 : Workcenter.GetHashCode());
+			hash = (hash*16777619) ^ (Section == null ? 0 : Section.GetHashCode());
+			hash = (hash*16777619) ^ (Location == null ? 0 : Location.GetHashCode());
+			return hash;
 		}
 
 

@@ -397,21 +397,18 @@ namespace Evmelia.ObroBex.Entities.Base.ApplicationEnums
             if (uomPropAttr == null) return retVal;
 
             UoM viewUM = uomPropAttr.ViewUM_SI;
-            Byte viewDecimal = uomPropAttr.ViewDecimal_SI;
             
             if (string.IsNullOrEmpty(uomPropAttr.ViewUMTag))
             {
                 if (UoMLocalManagerProxy.DefaultUMSystem == UoMSystem.UK)
                 {
                     viewUM = uomPropAttr.ViewUM_UK;
-                    viewDecimal = uomPropAttr.ViewDecimal_UK;
                 }
             }
             else
             {
                 UoMTagDetail tagDet = UoMLocalManagerProxy.GetTag(uomPropAttr.ViewUMTag);
                 viewUM = tagDet.UnitMeasure;
-                viewDecimal = tagDet.DecimalDigits;
             }
 
             retVal = Convert(umValue, viewUM, uomPropAttr.BaseUM);

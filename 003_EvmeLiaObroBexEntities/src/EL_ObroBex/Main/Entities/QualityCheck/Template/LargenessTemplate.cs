@@ -134,25 +134,25 @@ namespace Evmelia.ObroBex.Entities.QualityCheck.Template
 
 		public Largeness CreateInstance()
 		{
-			Largeness retLargenessTemplate = null;
+			Largeness largeness = null;
 			switch (this._type)
 			{
 				case LargenessType.Boolean:
-					retLargenessTemplate = new LargenessBoolean(this);
+					largeness = new LargenessBoolean(this);
 					break;
 				case LargenessType.Text:
-					retLargenessTemplate = new LargenessText(this);
+					largeness = new LargenessText(this);
 					break;
 				case LargenessType.Numeric:
-					retLargenessTemplate = new LargenessNumeric(this);
+					largeness = new LargenessNumeric(this);
 					break;
 				case LargenessType.Generic:
-					retLargenessTemplate = new LargenessText(this);
+					largeness = new LargenessText(this);
 					break;
 				default:
 					break;
 			}
-			return retLargenessTemplate;
+			return largeness;
 		}
 
 		#region Implementazione IValidable
