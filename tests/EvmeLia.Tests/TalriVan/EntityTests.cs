@@ -56,6 +56,7 @@ namespace EvmeLia.Tests.TalriVan
             Assert.Equal("y,w", Names(items));
             items.RemoveFilter();
             Assert.Equal("x,y,z,w", Names(items));
+            Assert.Single(new EntityCollection<Item> { new Item(null, 1), new Item(null, 2) }.DistinctBy("Name"));
         }
 
         [Fact]

@@ -371,7 +371,7 @@ namespace Evmelia.TalriVan.Entities.Base.Application
         public void DistinctBy(string property, EntityCollection<T> ret)
         {
             Hashtable h = new Hashtable();
-            bool nullSeen = false;
+            object nullKey = new object();
             ret.Clear();
             foreach (T item in this)
             {
@@ -380,14 +380,8 @@ namespace Evmelia.TalriVan.Entities.Base.Application
                 object o = t.InvokeMember(property, System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public |
                     System.Reflection.BindingFlags.Instance, null, item, null);
                 if (o == null)
-                {
-                    if (!nullSeen)
-                    {
-                        nullSeen = true;
-                        ret.Add(item);
-                    }
-                }
-                else if (!h.ContainsKey(o))
+                    o = nullKey;
+                if (!h.ContainsKey(o))
                 {
                     h.Add(o, o);
                     ret.Add(item);
