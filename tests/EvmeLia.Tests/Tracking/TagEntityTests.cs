@@ -81,6 +81,17 @@ namespace EvmeLia.Tests.Tracking
             Assert.Equal(value, tag.Value);
         }
 
+        [Theory]
+        [InlineData(TagType.IntValue)]
+        [InlineData(TagType.DoubleValue)]
+        public void AReadingOutsideLimitsThatAreNotSetIsOutOfRange(TagType type)
+        {
+            TagEntity tag = new TagEntity { Type = type };
+            tag.ValueHw = 5;
+            Assert.Equal(TagState.OutOfUpRange, tag.Status);
+            Assert.Null(tag.Value);
+        }
+
         [Fact]
         public void OnlyNameAndPathSplitTheNameAtTheLastSeparator()
         {

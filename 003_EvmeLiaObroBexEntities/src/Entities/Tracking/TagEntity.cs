@@ -358,7 +358,7 @@ namespace Evmelia.ObroBex.Entities.Tracking
                         ValueNotScaled = valuehw;
                         double _entireValue = Convert.ToDouble(valuehw) * Convert.ToDouble(Scale) + Convert.ToDouble(Offset);
                         int tmp = Convert.ToInt32(_entireValue);
-                        if ((MinValue <= tmp) && (tmp <= MaxValue))
+                        if ((Convert.ToDouble(MinValue) <= tmp) && (tmp <= Convert.ToDouble(MaxValue)))
                         {
                             SetOkStatus();
                             if ((_value == null) || (!(Convert.ToInt32(_value) == tmp)))
@@ -368,9 +368,9 @@ namespace Evmelia.ObroBex.Entities.Tracking
                         }
                         else
                         {
-                            if (MinValue > tmp)
+                            if (Convert.ToDouble(MinValue) > tmp)
                                 SetOutOfDownRangeStatus();
-                            if (MaxValue < tmp)
+                            if (Convert.ToDouble(MaxValue) < tmp)
                                 SetOutOfUpRangeStatus();
                         }
                         break;
@@ -388,9 +388,9 @@ namespace Evmelia.ObroBex.Entities.Tracking
                         }
                         else
                         {
-                            if (MinValue > tmp1)
+                            if (Convert.ToDouble(MinValue) > tmp1)
                                 SetOutOfDownRangeStatus();
-                            if (MaxValue < tmp1)
+                            if (Convert.ToDouble(MaxValue) < tmp1)
                                 SetOutOfUpRangeStatus();
                         }
                         break;
