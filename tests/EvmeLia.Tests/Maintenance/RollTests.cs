@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Evmelia.ObroBex.Entities;
 using Evmelia.ObroBex.Entities.Maintenance.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Maintenance.Rolls;
@@ -51,6 +53,18 @@ namespace EvmeLia.Tests.Maintenance
             Assert.Equal("007-R1", rollBlade.Id);
             Assert.Throws<Exception>(() => rollBlade.GenerateId(""));
             Assert.Throws<Exception>(() => new RollBlade().GenerateId("007"));
+        }
+
+        [Fact]
+        public void ARollIsSerializedWithAllItsData()
+        {
+            Roll roll = new Roll { Id = "R1", Status = new RollStatusEnum(RollStatus.Stock), Type = new RollTypeEnum(RollType.Blade), IdSerie = "T50", MinimumDiameter = 180, Eccentricity = 0.2m, ExternalCode = "X9", TonProdLimit = 500, TonProdReal = 120 };
+            BinaryFormatter formatter = new BinaryFormatter();
+            MemoryStream ms = new MemoryStream();
+            formatter.Serialize(ms, roll);
+            ms.Position = 0;
+            Roll back = (Roll)formatter.Deserialize(ms);
+            Assert.Equal(new object[] { "R1", "T50", 180m, 0.2m, "X9", 500m, 120m }, new object[] { back.Id, back.IdSerie, back.MinimumDiameter, back.Eccentricity, back.ExternalCode, back.TonProdLimit, back.TonProdReal });
         }
 
         [Theory]

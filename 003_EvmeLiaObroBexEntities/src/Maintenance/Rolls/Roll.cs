@@ -667,6 +667,12 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             _startingDegreeDiameter = ((decimal)info.GetValue("_startingDegreeDiameter", typeof(decimal)));
             _degree = ((decimal)info.GetValue("_degree", typeof(decimal)));
             _holeDiameter = ((decimal)info.GetValue("_holeDiameter", typeof(decimal)));
+            _idSerie = (String)info.GetValue("_idSerie", typeof(String));
+            _minimumDiameter = ((decimal)info.GetValue("_minimumDiameter", typeof(decimal)));
+            _eccentricity = ((decimal)info.GetValue("_eccentricity", typeof(decimal)));
+            _externalCode = (String)info.GetValue("_externalCode", typeof(String));
+            _tonProdLimit = ((decimal)info.GetValue("_tonProdLimit", typeof(decimal)));
+            _tonProdReal = ((decimal)info.GetValue("_tonProdReal", typeof(decimal)));
         }
 
         void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
@@ -695,6 +701,12 @@ namespace Evmelia.ObroBex.Entities.Maintenance.Rolls
             info.AddValue("_startingDegreeDiameter", StartingDegreeDiameter);
             info.AddValue("_degree", Degree);
             info.AddValue("_holeDiameter", HoleDiameter);
+            info.AddValue("_idSerie", IdSerie);
+            info.AddValue("_minimumDiameter", _minimumDiameter);
+            info.AddValue("_eccentricity", _eccentricity);
+            info.AddValue("_externalCode", ExternalCode);
+            info.AddValue("_tonProdLimit", TonProdLimit);
+            info.AddValue("_tonProdReal", TonProdReal);
         }
 
         #endregion
