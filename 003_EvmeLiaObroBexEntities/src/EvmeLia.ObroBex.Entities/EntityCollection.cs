@@ -243,7 +243,7 @@ namespace Evmelia.ObroBex.Entities {
 					System.Reflection.BindingFlags.GetProperty |
 					System.Reflection.BindingFlags.Instance |
 					System.Reflection.BindingFlags.Public, null, item, null );
-				if( !ret.ContainsKey(key) )
+				if( key != null && !ret.ContainsKey(key) )
 					ret.Add( key, (TVal)(object)item );
 			}
 

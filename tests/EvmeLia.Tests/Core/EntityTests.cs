@@ -76,6 +76,7 @@ namespace EvmeLia.Tests.Core
 
             Assert.Equal("y,z,w", Names(items.SkipDeleted()));
             Assert.Equal("y", items.ToDictionary<int, Item>("N")[1].Name);
+            Assert.Equal(new[] { "a" }, new EntityCollection<Item> { new Item(null, 1), new Item("a", 2) }.ToDictionary<string, Item>("Name").Keys);
             Assert.Equal(4, items.CastTo<BaseEntity>().Count);
         }
 

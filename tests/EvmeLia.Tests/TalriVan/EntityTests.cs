@@ -72,6 +72,7 @@ namespace EvmeLia.Tests.TalriVan
             Assert.Equal("y,z,w", Names(items.SkipDeleted()));
             Dictionary<int, Item> byN = items.ToDictionary<int, Item>("N");
             Assert.Equal("y", byN[1].Name);
+            Assert.Equal(new[] { "a" }, new EntityCollection<Item> { new Item(null, 1), new Item("a", 2) }.ToDictionary<string, Item>("Name").Keys);
             Assert.Equal(4, items.CastTo<BaseEntity>().Count);
         }
 

@@ -320,7 +320,7 @@ namespace Evmelia.TalriVan.Entities.Base.Application
                 Type t = item.GetType();
                 TKey o = (TKey)t.InvokeMember(property, System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public |
                         System.Reflection.BindingFlags.Instance, null, item, null);
-                if (!tmp.ContainsKey(o))
+                if (o != null && !tmp.ContainsKey(o))
                 {
                     tmp.Add(o, (TVal)(object)item);
                 }
