@@ -6,6 +6,7 @@ using Evmelia.ObroBex.Entities;
 using Evmelia.ObroBex.Entities.Base.Application;
 using Evmelia.ObroBex.Entities.DataStore.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Maintenance.ApplicationEnums;
+using Evmelia.ObroBex.Entities.Recipe.ApplicationEnums;
 using Evmelia.ObroBex.Entities.Language;
 using Xunit;
 
@@ -38,6 +39,7 @@ namespace EvmeLia.Tests.Core
             Assert.Equal("TODEL", status.DbText);
             Assert.Equal("T:ToDelete", status.ToString());
             Assert.Equal(RollStatus.ToDelete, RollStatusEnum.DbTRollStatusEnum(status.DbText));
+            Assert.Equal(Enum.GetNames(typeof(RecipeEntityType)), RecipeEntityTypeEnum.ToList().Select(e => e.Value.ToString()));
         }
 
         // values that have no DB code of their own (they are written as another value's code)

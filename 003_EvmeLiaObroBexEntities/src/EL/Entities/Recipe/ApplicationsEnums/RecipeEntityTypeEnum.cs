@@ -133,7 +133,9 @@ namespace Evmelia.ObroBex.Entities.Recipe.ApplicationEnums
             ll.Add(new RecipeEntityTypeEnum(RecipeEntityType.ProductionOrder));
             ll.Add(new RecipeEntityTypeEnum(RecipeEntityType.ProductCode));
             ll.Add(new RecipeEntityTypeEnum(RecipeEntityType.Operation));
+            ll.Add(new RecipeEntityTypeEnum(RecipeEntityType.Bench));
             ll.Add(new RecipeEntityTypeEnum(RecipeEntityType.Heat));
+            ll.Add(new RecipeEntityTypeEnum(RecipeEntityType.Week));
             ll.Add(new RecipeEntityTypeEnum(RecipeEntityType.Day));
             ll.Add(new RecipeEntityTypeEnum(RecipeEntityType.Shift));
             return ll;
